@@ -1,0 +1,7 @@
+namespace PSTSplitter
+{
+	public interface ISplashForm
+	{
+		void SetStatusInfo(string NewStatusInfo);
+	}
+}

@@ -1,0 +1,1428 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using AdvancedWizardControl.Enums;
+using AdvancedWizardControl.EventArguments;
+using AdvancedWizardControl.Wizard;
+using AdvancedWizardControl.WizardPages;
+using MRG.Controls.UI;
+using StringTable = StringResources.StringTable;
+
+namespace PSTSplitter
+{
+    public partial class Form1 : Form
+    {
+        private System.ComponentModel.IContainer components = null;
+        private PictureBox logoPictureBox;
+        private PictureBox headerPictureBox;
+        private Panel buttonPanel;
+        private Panel contentPanel;
+        private AdvancedWizard Wizard;
+        private AdvancedWizardPage progressPage;
+        private Panel progressPanel;
+        private Label trialLabel;
+        private Panel registerPanel;
+        private CheckBox keepFoldersCheck;
+        private Label titleLabel;
+        private CheckBox TextFilterCheck;
+        private GroupBox optionsGroup;
+        private Label fromLabel;
+        private GroupBox dateRangeGroup;
+        private TextBox FilterTextBox;
+        private ComboBox sizeUnitCombo;
+        private Label sizeUnitLabel;
+        private CheckBox scheduleCheck;
+        private GroupBox sizeGroup;
+        private Label toLabel;
+        private Label sizeLimitLabel;
+        private DateTimePicker ToDatePicker;
+        private DateTimePicker FromDatePicker;
+        private AdvancedWizardPage finishPage;
+        private Panel treePanel;
+        private Label logLabel;
+        private Label footerLabel;
+        private Panel logPanel;
+        private Button browseButton;
+        private TextBox OutputPathBox;
+        private Label pstPathLabel;
+        private AdvancedWizardPage selectFilePage;
+        private Panel folderSelectionPanel;
+        private Label copyrightLabel;
+        private Label emailLabel;
+        private Label websiteLabel;
+        private Label nameLabel;
+        private Label companyLabel;
+        private Label serialLabel;
+        private Label keyLabel;
+        private Label expiryLabel;
+        private Label versionValueLabel;
+        private Label versionLabel;
+        private Panel optionsPanel;
+        private Label statusLabel;
+        private Panel summaryPanel;
+        private TreeView FolderTree;
+        private ImageList iconList;
+        private Label waitLabel;
+        private AdvancedWizardPage splitOptionsPage;
+        private Panel selectPanel;
+        private Label licenseLabel;
+        private Button backButton;
+        private TextBox PstPathBox;
+        private Label outputPathLabel;
+        private AdvancedWizardPage welcomePage;
+        private Label aboutLabel;
+        private LoadingCircle loadingCircle;
+        private Label registerLabel;
+        private Button nextButton;
+        private Panel trialPanel;
+        private GroupBox outputGroup;
+        private Label elapsedLabel;
+        private Label percentLabel;
+        private Label progressLabel;
+        private Label StatusLabel;
+        private Label CurrentFolderLabel;
+        private Label SplitModeLabel;
+        private Label OutputLabel;
+        private ProgressBar ExportProgress;
+        private AdvancedWizardPage summaryPage;
+        private Label trialNoticeLabel;
+        private Panel aboutPanel;
+        private PictureBox resultPictureBox;
+        private Label ResultLabel;
+        private Label LoadingLabel;
+        private Button LoadButton;
+        private Panel footerPanel;
+        private Button BrowseOutputButton;
+        private ToolStripMenuItem fileMenuItem;
+        private ToolStripMenuItem helpMenuItem;
+        private MenuStrip mainMenu;
+        private Panel toolbarPanel;
+        private ToolStrip toolbar;
+        private ToolStripButton openToolButton;
+        private ToolStripSeparator toolSeparator1;
+        private ToolStripButton saveToolButton;
+        private ToolStripSeparator toolSeparator2;
+        private ToolStripButton splitToolButton;
+        private ToolStripSeparator toolSeparator3;
+        private ToolStripButton aboutToolButton;
+        private ToolStripSeparator toolSeparator4;
+        private ToolStripButton exitToolButton;
+        private ComboBox SplitSizeBox;
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            logoPictureBox = new PictureBox();
+            headerPictureBox = new PictureBox();
+            buttonPanel = new Panel();
+            contentPanel = new Panel();
+            Wizard = new AdvancedWizard();
+            progressPage = new AdvancedWizardPage();
+            progressPanel = new Panel();
+            trialLabel = new Label();
+            registerPanel = new Panel();
+            keepFoldersCheck = new CheckBox();
+            titleLabel = new Label();
+            TextFilterCheck = new CheckBox();
+            optionsGroup = new GroupBox();
+            fromLabel = new Label();
+            dateRangeGroup = new GroupBox();
+            FilterTextBox = new TextBox();
+            sizeUnitCombo = new ComboBox();
+            sizeUnitLabel = new Label();
+            scheduleCheck = new CheckBox();
+            sizeGroup = new GroupBox();
+            toLabel = new Label();
+            sizeLimitLabel = new Label();
+            ToDatePicker = new DateTimePicker();
+            FromDatePicker = new DateTimePicker();
+            finishPage = new AdvancedWizardPage();
+            treePanel = new Panel();
+            logLabel = new Label();
+            footerLabel = new Label();
+            logPanel = new Panel();
+            browseButton = new Button();
+            OutputPathBox = new TextBox();
+            pstPathLabel = new Label();
+            selectFilePage = new AdvancedWizardPage();
+            folderSelectionPanel = new Panel();
+            copyrightLabel = new Label();
+            emailLabel = new Label();
+            websiteLabel = new Label();
+            nameLabel = new Label();
+            companyLabel = new Label();
+            serialLabel = new Label();
+            keyLabel = new Label();
+            expiryLabel = new Label();
+            versionValueLabel = new Label();
+            versionLabel = new Label();
+            optionsPanel = new Panel();
+            statusLabel = new Label();
+            summaryPanel = new Panel();
+            FolderTree = new TreeView();
+            iconList = new ImageList(components);
+            waitLabel = new Label();
+            splitOptionsPage = new AdvancedWizardPage();
+            selectPanel = new Panel();
+            licenseLabel = new Label();
+            backButton = new Button();
+            PstPathBox = new TextBox();
+            outputPathLabel = new Label();
+            welcomePage = new AdvancedWizardPage();
+            aboutLabel = new Label();
+            loadingCircle = new LoadingCircle();
+            registerLabel = new Label();
+            nextButton = new Button();
+            trialPanel = new Panel();
+            outputGroup = new GroupBox();
+            elapsedLabel = new Label();
+            percentLabel = new Label();
+            progressLabel = new Label();
+            StatusLabel = new Label();
+            CurrentFolderLabel = new Label();
+            SplitModeLabel = new Label();
+            OutputLabel = new Label();
+            ExportProgress = new ProgressBar();
+            summaryPage = new AdvancedWizardPage();
+            trialNoticeLabel = new Label();
+            aboutPanel = new Panel();
+            resultPictureBox = new PictureBox();
+            ResultLabel = new Label();
+            LoadingLabel = new Label();
+            LoadButton = new Button();
+            footerPanel = new Panel();
+            BrowseOutputButton = new Button();
+            fileMenuItem = new ToolStripMenuItem();
+            helpMenuItem = new ToolStripMenuItem();
+            mainMenu = new MenuStrip();
+            toolbarPanel = new Panel();
+            toolbar = new ToolStrip();
+            openToolButton = new ToolStripButton();
+            toolSeparator1 = new ToolStripSeparator();
+            saveToolButton = new ToolStripButton();
+            toolSeparator2 = new ToolStripSeparator();
+            splitToolButton = new ToolStripButton();
+            toolSeparator3 = new ToolStripSeparator();
+            aboutToolButton = new ToolStripButton();
+            toolSeparator4 = new ToolStripSeparator();
+            exitToolButton = new ToolStripButton();
+            SplitSizeBox = new ComboBox();
+            ((System.ComponentModel.ISupportInitialize)logoPictureBox).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)headerPictureBox).BeginInit();
+            contentPanel.SuspendLayout();
+            Wizard.SuspendLayout();
+            progressPage.SuspendLayout();
+            progressPanel.SuspendLayout();
+            optionsGroup.SuspendLayout();
+            dateRangeGroup.SuspendLayout();
+            sizeGroup.SuspendLayout();
+            finishPage.SuspendLayout();
+            treePanel.SuspendLayout();
+            selectFilePage.SuspendLayout();
+            folderSelectionPanel.SuspendLayout();
+            splitOptionsPage.SuspendLayout();
+            welcomePage.SuspendLayout();
+            outputGroup.SuspendLayout();
+            summaryPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)resultPictureBox).BeginInit();
+            footerPanel.SuspendLayout();
+            mainMenu.SuspendLayout();
+            toolbarPanel.SuspendLayout();
+            toolbar.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // logoPictureBox
+            // 
+            logoPictureBox.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(0));
+            logoPictureBox.Location = new Point(2, 3);
+            logoPictureBox.Name = StringTable.BvMcIjGO8G(38);
+            logoPictureBox.Size = new Size(222, 69);
+            logoPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+            logoPictureBox.TabIndex = 3;
+            logoPictureBox.TabStop = false;
+            // 
+            // headerPictureBox
+            // 
+            headerPictureBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            headerPictureBox.BackColor = Color.FromArgb(255, 242, 196);
+            headerPictureBox.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(64));
+            headerPictureBox.Location = new Point(601, 3);
+            headerPictureBox.Name = StringTable.BvMcIjGO8G(102);
+            headerPictureBox.Size = new Size(324, 69);
+            headerPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+            headerPictureBox.TabIndex = 4;
+            headerPictureBox.TabStop = false;
+            // 
+            // buttonPanel
+            // 
+            buttonPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            buttonPanel.BackColor = Color.FromArgb(192, 0, 0);
+            buttonPanel.ForeColor = Color.DarkRed;
+            buttonPanel.Location = new Point(-2, 107);
+            buttonPanel.Name = StringTable.BvMcIjGO8G(128);
+            buttonPanel.Size = new Size(932, 1);
+            buttonPanel.TabIndex = 6;
+            // 
+            // contentPanel
+            // 
+            contentPanel.BackColor = Color.White;
+            contentPanel.Controls.Add(logoPictureBox);
+            contentPanel.Controls.Add(headerPictureBox);
+            contentPanel.Dock = DockStyle.Top;
+            contentPanel.Location = new Point(0, 28);
+            contentPanel.Name = StringTable.BvMcIjGO8G(144);
+            contentPanel.Size = new Size(931, 79);
+            contentPanel.TabIndex = 12;
+            // 
+            // Wizard
+            // 
+            Wizard.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            Wizard.BackButtonEnabled = true;
+            Wizard.BackButtonText = StringTable.BvMcIjGO8G(160);
+            Wizard.ButtonLayout = ButtonLayoutKind.Default;
+            Wizard.ButtonsVisible = false;
+            Wizard.CancelButton = false;
+            Wizard.CancelButtonText = StringTable.BvMcIjGO8G(176);
+            Wizard.Controls.Add(progressPage);
+            Wizard.Controls.Add(selectFilePage);
+            Wizard.Controls.Add(splitOptionsPage);
+            Wizard.Controls.Add(finishPage);
+            Wizard.Controls.Add(welcomePage);
+            Wizard.Controls.Add(summaryPage);
+            Wizard.CurrentPageIsFinishPage = false;
+            Wizard.FinishButton = true;
+            Wizard.FinishButtonEnabled = true;
+            Wizard.FinishButtonText = StringTable.BvMcIjGO8G(194);
+            Wizard.FlatStyle = FlatStyle.Standard;
+            Wizard.HelpButton = false;
+            Wizard.HelpButtonText = StringTable.BvMcIjGO8G(212);
+            Wizard.Location = new Point(9, 154);
+            Wizard.Name = StringTable.BvMcIjGO8G(226);
+            Wizard.NextButtonEnabled = true;
+            Wizard.NextButtonText = StringTable.BvMcIjGO8G(260);
+            Wizard.ProcessKeys = false;
+            Wizard.Size = new Size(910, 406);
+            Wizard.TabIndex = 13;
+            Wizard.TouchScreen = false;
+            Wizard.WizardPages.Add(splitOptionsPage);
+            Wizard.WizardPages.Add(selectFilePage);
+            Wizard.WizardPages.Add(progressPage);
+            Wizard.WizardPages.Add(finishPage);
+            Wizard.WizardPages.Add(welcomePage);
+            Wizard.WizardPages.Add(summaryPage);
+            Wizard.Back += new EventHandler<WizardEventArgs>(OnPageChanged);
+            Wizard.Next += new EventHandler<WizardEventArgs>(OnBeforePageChange);
+            // 
+            // progressPage
+            // 
+            progressPage.Controls.Add(progressPanel);
+            progressPage.Dock = DockStyle.Fill;
+            progressPage.Header = false;
+            progressPage.HeaderBackgroundColor = Color.White;
+            progressPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
+            progressPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(292));
+            progressPage.HeaderImageVisible = true;
+            progressPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            progressPage.Location = new Point(0, 0);
+            progressPage.Name = StringTable.BvMcIjGO8G(426);
+            progressPage.PreviousPage = 1;
+            progressPage.Size = new Size(910, 406);
+            progressPage.SubTitle = StringTable.BvMcIjGO8G(480);
+            progressPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            progressPage.TabIndex = 3;
+            // 
+            // progressPanel
+            // 
+            progressPanel.Controls.Add(trialLabel);
+            progressPanel.Controls.Add(registerPanel);
+            progressPanel.Controls.Add(keepFoldersCheck);
+            progressPanel.Controls.Add(titleLabel);
+            progressPanel.Controls.Add(TextFilterCheck);
+            progressPanel.Controls.Add(optionsGroup);
+            progressPanel.Controls.Add(dateRangeGroup);
+            progressPanel.Controls.Add(scheduleCheck);
+            progressPanel.Controls.Add(sizeGroup);
+            progressPanel.Dock = DockStyle.Fill;
+            progressPanel.Location = new Point(0, 0);
+            progressPanel.Name = StringTable.BvMcIjGO8G(546);
+            progressPanel.Size = new Size(910, 406);
+            progressPanel.TabIndex = 60;
+            // 
+            // trialLabel
+            // 
+            trialLabel.AutoSize = true;
+            trialLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            trialLabel.ForeColor = Color.Black;
+            trialLabel.Location = new Point(11, 7);
+            trialLabel.Name = StringTable.BvMcIjGO8G(582);
+            trialLabel.Size = new Size(201, 21);
+            trialLabel.TabIndex = 60;
+            trialLabel.Text = StringTable.BvMcIjGO8G(598);
+            // 
+            // registerPanel
+            // 
+            registerPanel.BackColor = Color.FromArgb(0, 192, 192);
+            registerPanel.Location = new Point(13, 33);
+            registerPanel.Name = StringTable.BvMcIjGO8G(658);
+            registerPanel.Size = new Size(338, 1);
+            registerPanel.TabIndex = 61;
+            // 
+            // keepFoldersCheck
+            // 
+            keepFoldersCheck.AutoSize = true;
+            keepFoldersCheck.Checked = true;
+            keepFoldersCheck.CheckState = CheckState.Checked;
+            keepFoldersCheck.Location = new Point(8, 56);
+            keepFoldersCheck.Name = StringTable.BvMcIjGO8G(674);
+            keepFoldersCheck.Size = new Size(107, 17);
+            keepFoldersCheck.TabIndex = 57;
+            keepFoldersCheck.Text = StringTable.BvMcIjGO8G(696);
+            keepFoldersCheck.UseVisualStyleBackColor = true;
+            // 
+            // titleLabel
+            // 
+            titleLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            titleLabel.AutoSize = true;
+            titleLabel.Font = new Font(StringTable.BvMcIjGO8G(734), 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(254)));
+            titleLabel.ForeColor = Color.Brown;
+            titleLabel.Location = new Point(583, 331);
+            titleLabel.Name = StringTable.BvMcIjGO8G(770);
+            titleLabel.Size = new Size(286, 18);
+            titleLabel.TabIndex = 5;
+            titleLabel.Text = StringTable.BvMcIjGO8G(788);
+            // 
+            // TextFilterCheck
+            // 
+            TextFilterCheck.AutoSize = true;
+            TextFilterCheck.Location = new Point(8, 241);
+            TextFilterCheck.Name = StringTable.BvMcIjGO8G(886);
+            TextFilterCheck.Size = new Size(166, 17);
+            TextFilterCheck.TabIndex = 59;
+            TextFilterCheck.Text = StringTable.BvMcIjGO8G(908);
+            TextFilterCheck.UseVisualStyleBackColor = true;
+            // 
+            // optionsGroup
+            // 
+            optionsGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            optionsGroup.Controls.Add(SplitSizeBox);
+            optionsGroup.Controls.Add(fromLabel);
+            optionsGroup.Location = new Point(8, 79);
+            optionsGroup.Name = StringTable.BvMcIjGO8G(974);
+            optionsGroup.Size = new Size(899, 65);
+            optionsGroup.TabIndex = 51;
+            optionsGroup.TabStop = false;
+            // 
+            // fromLabel
+            // 
+            fromLabel.AutoSize = true;
+            fromLabel.Location = new Point(17, 31);
+            fromLabel.Name = StringTable.BvMcIjGO8G(996);
+            fromLabel.Size = new Size(76, 13);
+            fromLabel.TabIndex = 30;
+            fromLabel.Text = StringTable.BvMcIjGO8G(1012);
+            // 
+            // dateRangeGroup
+            // 
+            dateRangeGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            dateRangeGroup.Controls.Add(FilterTextBox);
+            dateRangeGroup.Controls.Add(sizeUnitCombo);
+            dateRangeGroup.Controls.Add(sizeUnitLabel);
+            dateRangeGroup.Location = new Point(8, 255);
+            dateRangeGroup.Name = StringTable.BvMcIjGO8G(1046);
+            dateRangeGroup.Size = new Size(861, 65);
+            dateRangeGroup.TabIndex = 55;
+            dateRangeGroup.TabStop = false;
+            // 
+            // FilterTextBox
+            // 
+            FilterTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            FilterTextBox.Location = new Point(245, 26);
+            FilterTextBox.Name = StringTable.BvMcIjGO8G(1068);
+            FilterTextBox.Size = new Size(609, 20);
+            FilterTextBox.TabIndex = 2;
+            // 
+            // sizeUnitCombo
+            // 
+            sizeUnitCombo.FormattingEnabled = true;
+            sizeUnitCombo.Items.AddRange(new object[] {
+                StringTable.BvMcIjGO8G(1088),
+                StringTable.BvMcIjGO8G(1100),
+                StringTable.BvMcIjGO8G(1108),
+                StringTable.BvMcIjGO8G(1116),
+                StringTable.BvMcIjGO8G(1126)});
+            sizeUnitCombo.Location = new Point(118, 26);
+            sizeUnitCombo.Name = StringTable.BvMcIjGO8G(1144);
+            sizeUnitCombo.Size = new Size(121, 21);
+            sizeUnitCombo.TabIndex = 1;
+            // 
+            // sizeUnitLabel
+            // 
+            sizeUnitLabel.AutoSize = true;
+            sizeUnitLabel.Location = new Point(14, 29);
+            sizeUnitLabel.Name = StringTable.BvMcIjGO8G(1166);
+            sizeUnitLabel.Size = new Size(98, 13);
+            sizeUnitLabel.TabIndex = 0;
+            sizeUnitLabel.Text = StringTable.BvMcIjGO8G(1184);
+            // 
+            // scheduleCheck
+            // 
+            scheduleCheck.AutoSize = true;
+            scheduleCheck.Location = new Point(8, 150);
+            scheduleCheck.Name = StringTable.BvMcIjGO8G(1224);
+            scheduleCheck.Size = new Size(194, 17);
+            scheduleCheck.TabIndex = 58;
+            scheduleCheck.Text = StringTable.BvMcIjGO8G(1246);
+            scheduleCheck.UseVisualStyleBackColor = true;
+            // 
+            // sizeGroup
+            // 
+            sizeGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            sizeGroup.Controls.Add(toLabel);
+            sizeGroup.Controls.Add(sizeLimitLabel);
+            sizeGroup.Controls.Add(ToDatePicker);
+            sizeGroup.Controls.Add(FromDatePicker);
+            sizeGroup.Location = new Point(8, 170);
+            sizeGroup.Name = StringTable.BvMcIjGO8G(1314);
+            sizeGroup.Size = new Size(899, 65);
+            sizeGroup.TabIndex = 53;
+            sizeGroup.TabStop = false;
+            // 
+            // toLabel
+            // 
+            toLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            toLabel.AutoSize = true;
+            toLabel.Location = new Point(607, 25);
+            toLabel.Name = StringTable.BvMcIjGO8G(1336);
+            toLabel.Size = new Size(52, 13);
+            toLabel.TabIndex = 7;
+            toLabel.Text = StringTable.BvMcIjGO8G(1352);
+            // 
+            // sizeLimitLabel
+            // 
+            sizeLimitLabel.AutoSize = true;
+            sizeLimitLabel.Location = new Point(8, 25);
+            sizeLimitLabel.Name = StringTable.BvMcIjGO8G(1372);
+            sizeLimitLabel.Size = new Size(64, 13);
+            sizeLimitLabel.TabIndex = 6;
+            sizeLimitLabel.Text = StringTable.BvMcIjGO8G(1390);
+            // 
+            // ToDatePicker
+            // 
+            ToDatePicker.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            ToDatePicker.Location = new Point(665, 22);
+            ToDatePicker.Name = StringTable.BvMcIjGO8G(1420);
+            ToDatePicker.Size = new Size(220, 20);
+            ToDatePicker.TabIndex = 5;
+            // 
+            // FromDatePicker
+            // 
+            FromDatePicker.Location = new Point(102, 22);
+            FromDatePicker.Name = StringTable.BvMcIjGO8G(1454);
+            FromDatePicker.Size = new Size(273, 20);
+            FromDatePicker.TabIndex = 4;
+            // 
+            // finishPage
+            // 
+            finishPage.Controls.Add(treePanel);
+            finishPage.Dock = DockStyle.Fill;
+            finishPage.Header = false;
+            finishPage.HeaderBackgroundColor = Color.White;
+            finishPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
+            finishPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(1488));
+            finishPage.HeaderImageVisible = true;
+            finishPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            finishPage.Location = new Point(0, 0);
+            finishPage.Name = StringTable.BvMcIjGO8G(1566);
+            finishPage.PreviousPage = 2;
+            finishPage.Size = new Size(910, 406);
+            finishPage.SubTitle = StringTable.BvMcIjGO8G(480);
+            finishPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            finishPage.TabIndex = 4;
+            // 
+            // treePanel
+            // 
+            treePanel.BackColor = Color.White;
+            treePanel.Controls.Add(logLabel);
+            treePanel.Controls.Add(footerLabel);
+            treePanel.Controls.Add(logPanel);
+            treePanel.Controls.Add(browseButton);
+            treePanel.Controls.Add(OutputPathBox);
+            treePanel.Controls.Add(pstPathLabel);
+            treePanel.Dock = DockStyle.Fill;
+            treePanel.Location = new Point(0, 0);
+            treePanel.Name = StringTable.BvMcIjGO8G(1620);
+            treePanel.Size = new Size(910, 406);
+            treePanel.TabIndex = 51;
+            // 
+            // logLabel
+            // 
+            logLabel.AutoSize = true;
+            logLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            logLabel.Location = new Point(293, 197);
+            logLabel.Name = StringTable.BvMcIjGO8G(1636);
+            logLabel.Size = new Size(264, 15);
+            logLabel.TabIndex = 58;
+            logLabel.Text = StringTable.BvMcIjGO8G(1654);
+            // 
+            // footerLabel
+            // 
+            footerLabel.AutoSize = true;
+            footerLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 14.25F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            footerLabel.Location = new Point(26, 43);
+            footerLabel.Name = StringTable.BvMcIjGO8G(1758);
+            footerLabel.Size = new Size(186, 20);
+            footerLabel.TabIndex = 57;
+            footerLabel.Text = StringTable.BvMcIjGO8G(1774);
+            // 
+            // logPanel
+            // 
+            logPanel.BackColor = Color.FromArgb(0, 192, 192);
+            logPanel.Location = new Point(29, 71);
+            logPanel.Name = StringTable.BvMcIjGO8G(1834);
+            logPanel.Size = new Size(210, 1);
+            logPanel.TabIndex = 56;
+            // 
+            // browseButton
+            // 
+            browseButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            browseButton.FlatStyle = FlatStyle.Flat;
+            browseButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(1852));
+            browseButton.Location = new Point(780, 144);
+            browseButton.Name = StringTable.BvMcIjGO8G(1882);
+            browseButton.Size = new Size(109, 29);
+            browseButton.TabIndex = 55;
+            browseButton.Text = StringTable.BvMcIjGO8G(1900);
+            browseButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            browseButton.UseVisualStyleBackColor = true;
+            browseButton.Click += new EventHandler(OnBrowseOutputClick);
+            // 
+            // OutputPathBox
+            // 
+            OutputPathBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            OutputPathBox.Location = new Point(32, 144);
+            OutputPathBox.Multiline = true;
+            OutputPathBox.Name = StringTable.BvMcIjGO8G(1916);
+            OutputPathBox.Size = new Size(737, 29);
+            OutputPathBox.TabIndex = 54;
+            // 
+            // pstPathLabel
+            // 
+            pstPathLabel.AutoSize = true;
+            pstPathLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            pstPathLabel.Location = new Point(29, 122);
+            pstPathLabel.Name = StringTable.BvMcIjGO8G(1936);
+            pstPathLabel.Size = new Size(100, 15);
+            pstPathLabel.TabIndex = 53;
+            pstPathLabel.Text = StringTable.BvMcIjGO8G(1952);
+            // 
+            // selectFilePage
+            // 
+            selectFilePage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            selectFilePage.BackColor = Color.White;
+            selectFilePage.Controls.Add(folderSelectionPanel);
+            selectFilePage.Header = false;
+            selectFilePage.HeaderBackgroundColor = Color.White;
+            selectFilePage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
+            selectFilePage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(1992));
+            selectFilePage.HeaderImageVisible = true;
+            selectFilePage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            selectFilePage.Location = new Point(0, 0);
+            selectFilePage.Name = StringTable.BvMcIjGO8G(2068);
+            selectFilePage.PreviousPage = 0;
+            selectFilePage.Size = new Size(912, 368);
+            selectFilePage.SubTitle = StringTable.BvMcIjGO8G(480);
+            selectFilePage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            selectFilePage.TabIndex = 2;
+            // 
+            // folderSelectionPanel
+            // 
+            folderSelectionPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            folderSelectionPanel.Controls.Add(copyrightLabel);
+            folderSelectionPanel.Controls.Add(emailLabel);
+            folderSelectionPanel.Controls.Add(websiteLabel);
+            folderSelectionPanel.Controls.Add(nameLabel);
+            folderSelectionPanel.Controls.Add(companyLabel);
+            folderSelectionPanel.Controls.Add(serialLabel);
+            folderSelectionPanel.Controls.Add(keyLabel);
+            folderSelectionPanel.Controls.Add(expiryLabel);
+            folderSelectionPanel.Controls.Add(versionValueLabel);
+            folderSelectionPanel.Controls.Add(versionLabel);
+            folderSelectionPanel.Controls.Add(optionsPanel);
+            folderSelectionPanel.Controls.Add(statusLabel);
+            folderSelectionPanel.Controls.Add(summaryPanel);
+            folderSelectionPanel.Controls.Add(FolderTree);
+            folderSelectionPanel.Controls.Add(waitLabel);
+            folderSelectionPanel.Location = new Point(2, 2);
+            folderSelectionPanel.Name = StringTable.BvMcIjGO8G(2120);
+            folderSelectionPanel.Size = new Size(904, 361);
+            folderSelectionPanel.TabIndex = 53;
+            // 
+            // copyrightLabel
+            // 
+            copyrightLabel.AutoSize = true;
+            copyrightLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            copyrightLabel.Location = new Point(375, 239);
+            copyrightLabel.Name = StringTable.BvMcIjGO8G(2136);
+            copyrightLabel.Size = new Size(260, 15);
+            copyrightLabel.TabIndex = 69;
+            copyrightLabel.Text = StringTable.BvMcIjGO8G(2154);
+            // 
+            // emailLabel
+            // 
+            emailLabel.AutoSize = true;
+            emailLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            emailLabel.Location = new Point(374, 214);
+            emailLabel.Name = StringTable.BvMcIjGO8G(2256);
+            emailLabel.Size = new Size(153, 15);
+            emailLabel.TabIndex = 68;
+            emailLabel.Text = StringTable.BvMcIjGO8G(2274);
+            // 
+            // websiteLabel
+            // 
+            websiteLabel.AutoSize = true;
+            websiteLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            websiteLabel.Location = new Point(648, 171);
+            websiteLabel.Name = StringTable.BvMcIjGO8G(2330);
+            websiteLabel.Size = new Size(228, 15);
+            websiteLabel.TabIndex = 67;
+            websiteLabel.Text = StringTable.BvMcIjGO8G(2348);
+            // 
+            // nameLabel
+            // 
+            nameLabel.AutoSize = true;
+            nameLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            nameLabel.Location = new Point(647, 146);
+            nameLabel.Name = StringTable.BvMcIjGO8G(2436);
+            nameLabel.Size = new Size(128, 15);
+            nameLabel.TabIndex = 66;
+            nameLabel.Text = StringTable.BvMcIjGO8G(2454);
+            // 
+            // companyLabel
+            // 
+            companyLabel.AutoSize = true;
+            companyLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            companyLabel.Location = new Point(375, 171);
+            companyLabel.Name = StringTable.BvMcIjGO8G(2502);
+            companyLabel.Size = new Size(214, 15);
+            companyLabel.TabIndex = 65;
+            companyLabel.Text = StringTable.BvMcIjGO8G(2520);
+            // 
+            // serialLabel
+            // 
+            serialLabel.AutoSize = true;
+            serialLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            serialLabel.Location = new Point(374, 146);
+            serialLabel.Name = StringTable.BvMcIjGO8G(2602);
+            serialLabel.Size = new Size(79, 15);
+            serialLabel.TabIndex = 64;
+            serialLabel.Text = StringTable.BvMcIjGO8G(2620);
+            // 
+            // keyLabel
+            // 
+            keyLabel.AutoSize = true;
+            keyLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            keyLabel.Location = new Point(648, 94);
+            keyLabel.Name = StringTable.BvMcIjGO8G(2650);
+            keyLabel.Size = new Size(220, 15);
+            keyLabel.TabIndex = 63;
+            keyLabel.Text = StringTable.BvMcIjGO8G(2668);
+            // 
+            // expiryLabel
+            // 
+            expiryLabel.AutoSize = true;
+            expiryLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            expiryLabel.Location = new Point(647, 69);
+            expiryLabel.Name = StringTable.BvMcIjGO8G(2754);
+            expiryLabel.Size = new Size(87, 15);
+            expiryLabel.TabIndex = 62;
+            expiryLabel.Text = StringTable.BvMcIjGO8G(2772);
+            // 
+            // versionValueLabel
+            // 
+            versionValueLabel.AutoSize = true;
+            versionValueLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            versionValueLabel.Location = new Point(375, 94);
+            versionValueLabel.Name = StringTable.BvMcIjGO8G(2806);
+            versionValueLabel.Size = new Size(237, 15);
+            versionValueLabel.TabIndex = 61;
+            versionValueLabel.Text = StringTable.BvMcIjGO8G(2824);
+            // 
+            // versionLabel
+            // 
+            versionLabel.AutoSize = true;
+            versionLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            versionLabel.Location = new Point(374, 69);
+            versionLabel.Name = StringTable.BvMcIjGO8G(2914);
+            versionLabel.Size = new Size(75, 15);
+            versionLabel.TabIndex = 60;
+            versionLabel.Text = StringTable.BvMcIjGO8G(2932);
+            // 
+            // optionsPanel
+            // 
+            optionsPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            optionsPanel.BackColor = Color.FromArgb(0, 192, 192);
+            optionsPanel.Location = new Point(344, 48);
+            optionsPanel.Name = StringTable.BvMcIjGO8G(2962);
+            optionsPanel.Size = new Size(1, 297);
+            optionsPanel.TabIndex = 59;
+            // 
+            // statusLabel
+            // 
+            statusLabel.AutoSize = true;
+            statusLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            statusLabel.ForeColor = Color.Black;
+            statusLabel.Location = new Point(3, 6);
+            statusLabel.Name = StringTable.BvMcIjGO8G(3022);
+            statusLabel.Size = new Size(214, 18);
+            statusLabel.TabIndex = 45;
+            statusLabel.Text = StringTable.BvMcIjGO8G(3040);
+            // 
+            // summaryPanel
+            // 
+            summaryPanel.BackColor = Color.FromArgb(0, 192, 192);
+            summaryPanel.Location = new Point(5, 32);
+            summaryPanel.Name = StringTable.BvMcIjGO8G(3106);
+            summaryPanel.Size = new Size(338, 1);
+            summaryPanel.TabIndex = 58;
+            // 
+            // FolderTree
+            // 
+            FolderTree.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            FolderTree.BorderStyle = BorderStyle.None;
+            FolderTree.CheckBoxes = true;
+            FolderTree.FullRowSelect = true;
+            FolderTree.ImageIndex = 10;
+            FolderTree.ImageList = iconList;
+            FolderTree.Location = new Point(3, 42);
+            FolderTree.Name = StringTable.BvMcIjGO8G(3124);
+            FolderTree.SelectedImageIndex = 0;
+            FolderTree.Size = new Size(335, 316);
+            FolderTree.TabIndex = 51;
+            FolderTree.AfterCheck += new TreeViewEventHandler(OnFolderTreeAfterCheck);
+            // 
+            // iconList
+            // 
+            iconList.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.BvMcIjGO8G(3160));
+            iconList.TransparentColor = Color.Transparent;
+            iconList.Images.SetKeyName(0, StringTable.BvMcIjGO8G(3208));
+            iconList.Images.SetKeyName(1, StringTable.BvMcIjGO8G(3228));
+            iconList.Images.SetKeyName(2, StringTable.BvMcIjGO8G(3256));
+            iconList.Images.SetKeyName(3, StringTable.BvMcIjGO8G(3284));
+            iconList.Images.SetKeyName(4, StringTable.BvMcIjGO8G(3310));
+            iconList.Images.SetKeyName(5, StringTable.BvMcIjGO8G(3332));
+            iconList.Images.SetKeyName(6, StringTable.BvMcIjGO8G(3354));
+            iconList.Images.SetKeyName(7, StringTable.BvMcIjGO8G(3380));
+            iconList.Images.SetKeyName(8, StringTable.BvMcIjGO8G(3408));
+            iconList.Images.SetKeyName(9, StringTable.BvMcIjGO8G(3430));
+            iconList.Images.SetKeyName(10, StringTable.BvMcIjGO8G(3450));
+            // 
+            // waitLabel
+            // 
+            waitLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            waitLabel.AutoSize = true;
+            waitLabel.Font = new Font(StringTable.BvMcIjGO8G(734), 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(254)));
+            waitLabel.ForeColor = Color.Brown;
+            waitLabel.Location = new Point(586, 334);
+            waitLabel.Name = StringTable.BvMcIjGO8G(3478);
+            waitLabel.Size = new Size(316, 18);
+            waitLabel.TabIndex = 52;
+            waitLabel.Text = StringTable.BvMcIjGO8G(3496);
+            // 
+            // splitOptionsPage
+            // 
+            splitOptionsPage.BackColor = Color.White;
+            splitOptionsPage.Controls.Add(selectPanel);
+            splitOptionsPage.Controls.Add(licenseLabel);
+            splitOptionsPage.Controls.Add(backButton);
+            splitOptionsPage.Controls.Add(PstPathBox);
+            splitOptionsPage.Controls.Add(outputPathLabel);
+            splitOptionsPage.Dock = DockStyle.Fill;
+            splitOptionsPage.Header = false;
+            splitOptionsPage.HeaderBackgroundColor = Color.White;
+            splitOptionsPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
+            splitOptionsPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(3598));
+            splitOptionsPage.HeaderImageVisible = true;
+            splitOptionsPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            splitOptionsPage.Location = new Point(0, 0);
+            splitOptionsPage.Name = StringTable.BvMcIjGO8G(3676);
+            splitOptionsPage.PreviousPage = 0;
+            splitOptionsPage.Size = new Size(910, 406);
+            splitOptionsPage.SubTitle = StringTable.BvMcIjGO8G(480);
+            splitOptionsPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            splitOptionsPage.TabIndex = 1;
+            splitOptionsPage.Paint += new PaintEventHandler(OnPanelPaint);
+            // 
+            // selectPanel
+            // 
+            selectPanel.BackColor = Color.FromArgb(0, 192, 192);
+            selectPanel.Location = new Point(25, 74);
+            selectPanel.Name = StringTable.BvMcIjGO8G(3730);
+            selectPanel.Size = new Size(210, 1);
+            selectPanel.TabIndex = 57;
+            // 
+            // licenseLabel
+            // 
+            licenseLabel.AutoSize = true;
+            licenseLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            licenseLabel.Location = new Point(18, 183);
+            licenseLabel.Name = StringTable.BvMcIjGO8G(3748);
+            licenseLabel.Size = new Size(547, 15);
+            licenseLabel.TabIndex = 53;
+            licenseLabel.Text = StringTable.BvMcIjGO8G(3764);
+            // 
+            // backButton
+            // 
+            backButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            backButton.FlatStyle = FlatStyle.Flat;
+            backButton.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            backButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(3982));
+            backButton.Location = new Point(714, 113);
+            backButton.Name = StringTable.BvMcIjGO8G(4012);
+            backButton.Size = new Size(166, 32);
+            backButton.TabIndex = 52;
+            backButton.Text = StringTable.BvMcIjGO8G(4030);
+            backButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            backButton.UseVisualStyleBackColor = true;
+            backButton.Click += new EventHandler(OnBrowsePstClick);
+            // 
+            // PstPathBox
+            // 
+            PstPathBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            PstPathBox.Location = new Point(20, 112);
+            PstPathBox.Multiline = true;
+            PstPathBox.Name = StringTable.BvMcIjGO8G(4064);
+            PstPathBox.Size = new Size(688, 33);
+            PstPathBox.TabIndex = 51;
+            // 
+            // outputPathLabel
+            // 
+            outputPathLabel.AutoSize = true;
+            outputPathLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            outputPathLabel.Location = new Point(18, 43);
+            outputPathLabel.Name = StringTable.BvMcIjGO8G(4102);
+            outputPathLabel.Size = new Size(137, 15);
+            outputPathLabel.TabIndex = 50;
+            outputPathLabel.Text = StringTable.BvMcIjGO8G(4118);
+            // 
+            // welcomePage
+            // 
+            welcomePage.Controls.Add(aboutLabel);
+            welcomePage.Controls.Add(loadingCircle);
+            welcomePage.Controls.Add(registerLabel);
+            welcomePage.Controls.Add(nextButton);
+            welcomePage.Controls.Add(trialPanel);
+            welcomePage.Controls.Add(outputGroup);
+            welcomePage.Controls.Add(ExportProgress);
+            welcomePage.Dock = DockStyle.Fill;
+            welcomePage.Header = false;
+            welcomePage.HeaderBackgroundColor = Color.White;
+            welcomePage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
+            welcomePage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(4176));
+            welcomePage.HeaderImageVisible = true;
+            welcomePage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            welcomePage.Location = new Point(0, 0);
+            welcomePage.Name = StringTable.BvMcIjGO8G(4254);
+            welcomePage.PreviousPage = 3;
+            welcomePage.Size = new Size(910, 406);
+            welcomePage.SubTitle = StringTable.BvMcIjGO8G(480);
+            welcomePage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            welcomePage.TabIndex = 5;
+            // 
+            // aboutLabel
+            // 
+            aboutLabel.AutoSize = true;
+            aboutLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            aboutLabel.ForeColor = Color.Black;
+            aboutLabel.Location = new Point(8, 310);
+            aboutLabel.Name = StringTable.BvMcIjGO8G(4308);
+            aboutLabel.Size = new Size(131, 18);
+            aboutLabel.TabIndex = 68;
+            aboutLabel.Text = StringTable.BvMcIjGO8G(4326);
+            // 
+            // loadingCircle
+            // 
+            loadingCircle.Active = true;
+            loadingCircle.BackColor = Color.Transparent;
+            loadingCircle.Color = Color.DimGray;
+            loadingCircle.ForeColor = SystemColors.Desktop;
+            loadingCircle.InnerCircleRadius = 5;
+            loadingCircle.Location = new Point(709, 348);
+            loadingCircle.Name = StringTable.BvMcIjGO8G(4368);
+            loadingCircle.NumberSpoke = 12;
+            loadingCircle.OuterCircleRadius = 11;
+            loadingCircle.RotationSpeed = 80;
+            loadingCircle.Size = new Size(36, 31);
+            loadingCircle.SpokeThickness = 2;
+            loadingCircle.StylePreset = LoadingCircle.StylePresets.MacOSX;
+            loadingCircle.TabIndex = 47;
+            loadingCircle.Text = StringTable.BvMcIjGO8G(4368);
+            // 
+            // registerLabel
+            // 
+            registerLabel.AutoSize = true;
+            registerLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            registerLabel.ForeColor = Color.Black;
+            registerLabel.Location = new Point(8, 25);
+            registerLabel.Name = StringTable.BvMcIjGO8G(4398);
+            registerLabel.Size = new Size(151, 18);
+            registerLabel.TabIndex = 66;
+            registerLabel.Text = StringTable.BvMcIjGO8G(4416);
+            // 
+            // nextButton
+            // 
+            nextButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            nextButton.FlatStyle = FlatStyle.Flat;
+            nextButton.Location = new Point(751, 348);
+            nextButton.Name = StringTable.BvMcIjGO8G(4464);
+            nextButton.Size = new Size(143, 34);
+            nextButton.TabIndex = 65;
+            nextButton.Text = StringTable.BvMcIjGO8G(4482);
+            nextButton.UseVisualStyleBackColor = true;
+            nextButton.Click += new EventHandler(OnCancelClick);
+            // 
+            // trialPanel
+            // 
+            trialPanel.BackColor = Color.FromArgb(0, 192, 192);
+            trialPanel.Location = new Point(10, 51);
+            trialPanel.Name = StringTable.BvMcIjGO8G(4512);
+            trialPanel.Size = new Size(218, 1);
+            trialPanel.TabIndex = 67;
+            // 
+            // outputGroup
+            // 
+            outputGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            outputGroup.Controls.Add(elapsedLabel);
+            outputGroup.Controls.Add(percentLabel);
+            outputGroup.Controls.Add(progressLabel);
+            outputGroup.Controls.Add(StatusLabel);
+            outputGroup.Controls.Add(CurrentFolderLabel);
+            outputGroup.Controls.Add(SplitModeLabel);
+            outputGroup.Controls.Add(OutputLabel);
+            outputGroup.FlatStyle = FlatStyle.Flat;
+            outputGroup.Location = new Point(8, 72);
+            outputGroup.Name = StringTable.BvMcIjGO8G(4530);
+            outputGroup.Size = new Size(892, 235);
+            outputGroup.TabIndex = 64;
+            outputGroup.TabStop = false;
+            outputGroup.Text = StringTable.BvMcIjGO8G(4552);
+            // 
+            // elapsedLabel
+            // 
+            elapsedLabel.AutoSize = true;
+            elapsedLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
+            elapsedLabel.Location = new Point(14, 28);
+            elapsedLabel.Name = StringTable.BvMcIjGO8G(4592);
+            elapsedLabel.Size = new Size(113, 13);
+            elapsedLabel.TabIndex = 55;
+            elapsedLabel.Text = StringTable.BvMcIjGO8G(4610);
+            // 
+            // percentLabel
+            // 
+            percentLabel.AutoSize = true;
+            percentLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
+            percentLabel.Location = new Point(11, 157);
+            percentLabel.Name = StringTable.BvMcIjGO8G(4652);
+            percentLabel.Size = new Size(91, 13);
+            percentLabel.TabIndex = 56;
+            percentLabel.Text = StringTable.BvMcIjGO8G(4670);
+            // 
+            // progressLabel
+            // 
+            progressLabel.AutoSize = true;
+            progressLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
+            progressLabel.Location = new Point(14, 85);
+            progressLabel.Name = StringTable.BvMcIjGO8G(4702);
+            progressLabel.Size = new Size(99, 13);
+            progressLabel.TabIndex = 57;
+            progressLabel.Text = StringTable.BvMcIjGO8G(4720);
+            // 
+            // StatusLabel
+            // 
+            StatusLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            StatusLabel.Location = new Point(6, 193);
+            StatusLabel.Name = StringTable.BvMcIjGO8G(4758);
+            StatusLabel.Size = new Size(874, 30);
+            StatusLabel.TabIndex = 59;
+            StatusLabel.Text = StringTable.BvMcIjGO8G(4772);
+            // 
+            // CurrentFolderLabel
+            // 
+            CurrentFolderLabel.AutoSize = true;
+            CurrentFolderLabel.Location = new Point(14, 114);
+            CurrentFolderLabel.Name = StringTable.BvMcIjGO8G(4820);
+            CurrentFolderLabel.Size = new Size(22, 13);
+            CurrentFolderLabel.TabIndex = 60;
+            CurrentFolderLabel.Text = StringTable.BvMcIjGO8G(4858);
+            // 
+            // SplitModeLabel
+            // 
+            SplitModeLabel.AutoSize = true;
+            SplitModeLabel.Location = new Point(120, 157);
+            SplitModeLabel.Name = StringTable.BvMcIjGO8G(4872);
+            SplitModeLabel.Size = new Size(22, 13);
+            SplitModeLabel.TabIndex = 61;
+            SplitModeLabel.Text = StringTable.BvMcIjGO8G(4858);
+            // 
+            // OutputLabel
+            // 
+            OutputLabel.AutoSize = true;
+            OutputLabel.Location = new Point(19, 52);
+            OutputLabel.Name = StringTable.BvMcIjGO8G(4900);
+            OutputLabel.Size = new Size(22, 13);
+            OutputLabel.TabIndex = 62;
+            OutputLabel.Text = StringTable.BvMcIjGO8G(4858);
+            // 
+            // ExportProgress
+            // 
+            ExportProgress.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            ExportProgress.Location = new Point(8, 331);
+            ExportProgress.Name = StringTable.BvMcIjGO8G(4932);
+            ExportProgress.Size = new Size(892, 11);
+            ExportProgress.TabIndex = 53;
+            // 
+            // summaryPage
+            // 
+            summaryPage.Controls.Add(trialNoticeLabel);
+            summaryPage.Controls.Add(aboutPanel);
+            summaryPage.Controls.Add(resultPictureBox);
+            summaryPage.Controls.Add(ResultLabel);
+            summaryPage.Dock = DockStyle.Fill;
+            summaryPage.ForeColor = Color.White;
+            summaryPage.Header = false;
+            summaryPage.HeaderBackgroundColor = Color.White;
+            summaryPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
+            summaryPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(4960));
+            summaryPage.HeaderImageVisible = true;
+            summaryPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            summaryPage.Location = new Point(0, 0);
+            summaryPage.Name = StringTable.BvMcIjGO8G(5026);
+            summaryPage.PreviousPage = 4;
+            summaryPage.Size = new Size(910, 406);
+            summaryPage.SubTitle = StringTable.BvMcIjGO8G(480);
+            summaryPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            summaryPage.TabIndex = 6;
+            // 
+            // trialNoticeLabel
+            // 
+            trialNoticeLabel.AutoSize = true;
+            trialNoticeLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            trialNoticeLabel.ForeColor = Color.Black;
+            trialNoticeLabel.Location = new Point(68, 67);
+            trialNoticeLabel.Name = StringTable.BvMcIjGO8G(5068);
+            trialNoticeLabel.Size = new Size(47, 18);
+            trialNoticeLabel.TabIndex = 68;
+            trialNoticeLabel.Text = StringTable.BvMcIjGO8G(5086);
+            // 
+            // aboutPanel
+            // 
+            aboutPanel.BackColor = Color.FromArgb(0, 192, 192);
+            aboutPanel.Location = new Point(31, 93);
+            aboutPanel.Name = StringTable.BvMcIjGO8G(5102);
+            aboutPanel.Size = new Size(218, 1);
+            aboutPanel.TabIndex = 69;
+            // 
+            // resultPictureBox
+            // 
+            resultPictureBox.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5118));
+            resultPictureBox.Location = new Point(38, 64);
+            resultPictureBox.Name = StringTable.BvMcIjGO8G(5158);
+            resultPictureBox.Size = new Size(24, 24);
+            resultPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+            resultPictureBox.TabIndex = 46;
+            resultPictureBox.TabStop = false;
+            // 
+            // ResultLabel
+            // 
+            ResultLabel.AutoSize = true;
+            ResultLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 12.25F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(254)));
+            ResultLabel.ForeColor = Color.FromArgb(0, 192, 0);
+            ResultLabel.Location = new Point(55, 136);
+            ResultLabel.Name = StringTable.BvMcIjGO8G(5186);
+            ResultLabel.Size = new Size(298, 16);
+            ResultLabel.TabIndex = 1;
+            ResultLabel.Text = StringTable.BvMcIjGO8G(5212);
+            // 
+            // LoadingLabel
+            // 
+            LoadingLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            LoadingLabel.ForeColor = Color.White;
+            LoadingLabel.Location = new Point(221, 16);
+            LoadingLabel.Name = StringTable.BvMcIjGO8G(5306);
+            LoadingLabel.Size = new Size(366, 45);
+            LoadingLabel.TabIndex = 48;
+            LoadingLabel.Text = StringTable.BvMcIjGO8G(5326);
+            LoadingLabel.TextAlign = ContentAlignment.MiddleCenter;
+            // 
+            // LoadButton
+            // 
+            LoadButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            LoadButton.BackColor = Color.White;
+            LoadButton.FlatStyle = FlatStyle.Flat;
+            LoadButton.Font = new Font(StringTable.BvMcIjGO8G(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
+            LoadButton.ForeColor = Color.Black;
+            LoadButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5392));
+            LoadButton.Location = new Point(762, 16);
+            LoadButton.Name = StringTable.BvMcIjGO8G(5428);
+            LoadButton.Size = new Size(163, 45);
+            LoadButton.TabIndex = 14;
+            LoadButton.Text = StringTable.BvMcIjGO8G(5452);
+            LoadButton.TextAlign = ContentAlignment.MiddleRight;
+            LoadButton.TextImageRelation = TextImageRelation.TextBeforeImage;
+            LoadButton.UseVisualStyleBackColor = false;
+            LoadButton.Click += new EventHandler(OnNextOrFinishClick);
+            // 
+            // footerPanel
+            // 
+            footerPanel.BackColor = Color.FromArgb(73, 134, 174);
+            footerPanel.Controls.Add(BrowseOutputButton);
+            footerPanel.Controls.Add(LoadButton);
+            footerPanel.Controls.Add(LoadingLabel);
+            footerPanel.Dock = DockStyle.Bottom;
+            footerPanel.Location = new Point(0, 566);
+            footerPanel.Name = StringTable.BvMcIjGO8G(5470);
+            footerPanel.Size = new Size(931, 81);
+            footerPanel.TabIndex = 16;
+            // 
+            // BrowseOutputButton
+            // 
+            BrowseOutputButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            BrowseOutputButton.BackColor = Color.White;
+            BrowseOutputButton.Enabled = false;
+            BrowseOutputButton.FlatStyle = FlatStyle.Flat;
+            BrowseOutputButton.Font = new Font(StringTable.BvMcIjGO8G(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
+            BrowseOutputButton.ForeColor = Color.Black;
+            BrowseOutputButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5486));
+            BrowseOutputButton.Location = new Point(593, 16);
+            BrowseOutputButton.Name = StringTable.BvMcIjGO8G(5522);
+            BrowseOutputButton.Size = new Size(163, 45);
+            BrowseOutputButton.TabIndex = 49;
+            BrowseOutputButton.Text = StringTable.BvMcIjGO8G(5546);
+            BrowseOutputButton.TextAlign = ContentAlignment.MiddleRight;
+            BrowseOutputButton.TextImageRelation = TextImageRelation.TextBeforeImage;
+            BrowseOutputButton.UseVisualStyleBackColor = false;
+            BrowseOutputButton.Click += new EventHandler(OnPreviousPageClick);
+            // 
+            // fileMenuItem
+            // 
+            fileMenuItem.BackColor = Color.Transparent;
+            fileMenuItem.ForeColor = Color.White;
+            fileMenuItem.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5564));
+            fileMenuItem.Name = StringTable.BvMcIjGO8G(5622);
+            fileMenuItem.Size = new Size(102, 28);
+            fileMenuItem.Text = StringTable.BvMcIjGO8G(5668);
+            fileMenuItem.Click += new EventHandler(OnHelpLinkClick);
+            // 
+            // helpMenuItem
+            // 
+            helpMenuItem.BackColor = Color.Transparent;
+            helpMenuItem.ForeColor = Color.White;
+            helpMenuItem.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5708));
+            helpMenuItem.Name = StringTable.BvMcIjGO8G(5790);
+            helpMenuItem.Size = new Size(119, 28);
+            helpMenuItem.Text = StringTable.BvMcIjGO8G(5860);
+            helpMenuItem.Click += new EventHandler(OnSupportClick);
+            // 
+            // mainMenu
+            // 
+            mainMenu.AutoSize = false;
+            mainMenu.BackColor = Color.FromArgb(73, 134, 174);
+            mainMenu.GripStyle = ToolStripGripStyle.Visible;
+            mainMenu.Items.AddRange(new ToolStripItem[] {
+                fileMenuItem,
+                helpMenuItem});
+            mainMenu.Location = new Point(0, 0);
+            mainMenu.Name = StringTable.BvMcIjGO8G(5906);
+            mainMenu.Padding = new Padding(6, 0, 0, 0);
+            mainMenu.Size = new Size(931, 28);
+            mainMenu.TabIndex = 2;
+            mainMenu.Text = StringTable.BvMcIjGO8G(5906);
+            // 
+            // toolbarPanel
+            // 
+            toolbarPanel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            toolbarPanel.BorderStyle = BorderStyle.FixedSingle;
+            toolbarPanel.Controls.Add(toolbar);
+            toolbarPanel.Location = new Point(0, 108);
+            toolbarPanel.Name = StringTable.BvMcIjGO8G(5930);
+            toolbarPanel.Size = new Size(931, 40);
+            toolbarPanel.TabIndex = 17;
+            // 
+            // toolbar
+            // 
+            toolbar.AutoSize = false;
+            toolbar.Dock = DockStyle.Fill;
+            toolbar.Items.AddRange(new ToolStripItem[] {
+                openToolButton,
+                toolSeparator1,
+                saveToolButton,
+                toolSeparator2,
+                splitToolButton,
+                toolSeparator3,
+                aboutToolButton,
+                toolSeparator4,
+                exitToolButton});
+            toolbar.Location = new Point(0, 0);
+            toolbar.Name = StringTable.BvMcIjGO8G(5948);
+            toolbar.Size = new Size(929, 38);
+            toolbar.TabIndex = 0;
+            toolbar.Text = StringTable.BvMcIjGO8G(5948);
+            // 
+            // openToolButton
+            // 
+            openToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5972));
+            openToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            openToolButton.ImageTransparentColor = Color.Magenta;
+            openToolButton.Name = StringTable.BvMcIjGO8G(6020);
+            openToolButton.Size = new Size(88, 35);
+            openToolButton.Text = StringTable.BvMcIjGO8G(6056);
+            openToolButton.Click += new EventHandler(OnFinishRequestedClick);
+            // 
+            // toolSeparator1
+            // 
+            toolSeparator1.Name = StringTable.BvMcIjGO8G(6078);
+            toolSeparator1.Size = new Size(6, 38);
+            // 
+            // saveToolButton
+            // 
+            saveToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6120));
+            saveToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            saveToolButton.ImageTransparentColor = Color.Magenta;
+            saveToolButton.Name = StringTable.BvMcIjGO8G(6168);
+            saveToolButton.Size = new Size(111, 35);
+            saveToolButton.Text = StringTable.BvMcIjGO8G(6204);
+            saveToolButton.Click += new EventHandler(OnSaveToolClick);
+            // 
+            // toolSeparator2
+            // 
+            toolSeparator2.Name = StringTable.BvMcIjGO8G(6230);
+            toolSeparator2.Size = new Size(6, 38);
+            // 
+            // splitToolButton
+            // 
+            splitToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6272));
+            splitToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            splitToolButton.ImageTransparentColor = Color.Magenta;
+            splitToolButton.Name = StringTable.BvMcIjGO8G(6320);
+            splitToolButton.Size = new Size(76, 35);
+            splitToolButton.Text = StringTable.BvMcIjGO8G(6356);
+            splitToolButton.Click += new EventHandler(OnSplitToolClick);
+            // 
+            // toolSeparator3
+            // 
+            toolSeparator3.Name = StringTable.BvMcIjGO8G(6370);
+            toolSeparator3.Size = new Size(6, 38);
+            // 
+            // aboutToolButton
+            // 
+            aboutToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6412));
+            aboutToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            aboutToolButton.ImageTransparentColor = Color.Magenta;
+            aboutToolButton.Name = StringTable.BvMcIjGO8G(6460);
+            aboutToolButton.Size = new Size(101, 35);
+            aboutToolButton.Text = StringTable.BvMcIjGO8G(6496);
+            aboutToolButton.Click += new EventHandler(OnBuyLinkClick);
+            // 
+            // toolSeparator4
+            // 
+            toolSeparator4.Name = StringTable.BvMcIjGO8G(6520);
+            toolSeparator4.Size = new Size(6, 38);
+            // 
+            // exitToolButton
+            // 
+            exitToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6562));
+            exitToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            exitToolButton.ImageTransparentColor = Color.Magenta;
+            exitToolButton.Name = StringTable.BvMcIjGO8G(6610);
+            exitToolButton.Size = new Size(72, 35);
+            exitToolButton.Text = StringTable.BvMcIjGO8G(6646);
+            exitToolButton.Click += new EventHandler(OnCloseClick);
+            // 
+            // SplitSizeBox
+            // 
+            SplitSizeBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            SplitSizeBox.FormattingEnabled = true;
+            SplitSizeBox.Items.AddRange(new object[] {
+                StringTable.BvMcIjGO8G(6660),
+                StringTable.BvMcIjGO8G(6676),
+                StringTable.BvMcIjGO8G(6692),
+                StringTable.BvMcIjGO8G(6704),
+                StringTable.BvMcIjGO8G(6716),
+                StringTable.BvMcIjGO8G(6728),
+                StringTable.BvMcIjGO8G(6740),
+                StringTable.BvMcIjGO8G(6752),
+                StringTable.BvMcIjGO8G(6764),
+                StringTable.BvMcIjGO8G(6776),
+                StringTable.BvMcIjGO8G(6788),
+                StringTable.BvMcIjGO8G(6800),
+                StringTable.BvMcIjGO8G(6814),
+                StringTable.BvMcIjGO8G(6828),
+                StringTable.BvMcIjGO8G(6842),
+                StringTable.BvMcIjGO8G(6856),
+                StringTable.BvMcIjGO8G(6870),
+                StringTable.BvMcIjGO8G(6884)});
+            SplitSizeBox.Location = new Point(120, 28);
+            SplitSizeBox.Name = StringTable.BvMcIjGO8G(6900);
+            SplitSizeBox.Size = new Size(121, 21);
+            SplitSizeBox.TabIndex = 34;
+            // 
+            // Form1
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.White;
+            this.ClientSize = new Size(931, 647);
+            this.Controls.Add(toolbarPanel);
+            this.Controls.Add(footerPanel);
+            this.Controls.Add(Wizard);
+            this.Controls.Add(contentPanel);
+            this.Controls.Add(buttonPanel);
+            this.Controls.Add(mainMenu);
+            this.Icon = (Icon)resources.GetObject(StringTable.BvMcIjGO8G(6928));
+            this.MainMenuStrip = mainMenu;
+            this.MinimumSize = new Size(742, 665);
+            this.Name = StringTable.BvMcIjGO8G(6952);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = StringTable.BvMcIjGO8G(6966);
+            this.WindowState = FormWindowState.Maximized;
+            this.Load += new EventHandler(OpenEvaluationsClick);
+            this.FormClosing += new FormClosingEventHandler(OnFormClosing);
+            ((System.ComponentModel.ISupportInitialize)logoPictureBox).EndInit();
+            ((System.ComponentModel.ISupportInitialize)headerPictureBox).EndInit();
+            contentPanel.ResumeLayout(false);
+            contentPanel.PerformLayout();
+            Wizard.ResumeLayout(false);
+            progressPage.ResumeLayout(false);
+            progressPanel.ResumeLayout(false);
+            progressPanel.PerformLayout();
+            optionsGroup.ResumeLayout(false);
+            optionsGroup.PerformLayout();
+            dateRangeGroup.ResumeLayout(false);
+            dateRangeGroup.PerformLayout();
+            sizeGroup.ResumeLayout(false);
+            sizeGroup.PerformLayout();
+            finishPage.ResumeLayout(false);
+            treePanel.ResumeLayout(false);
+            treePanel.PerformLayout();
+            selectFilePage.ResumeLayout(false);
+            folderSelectionPanel.ResumeLayout(false);
+            folderSelectionPanel.PerformLayout();
+            splitOptionsPage.ResumeLayout(false);
+            splitOptionsPage.PerformLayout();
+            welcomePage.ResumeLayout(false);
+            welcomePage.PerformLayout();
+            outputGroup.ResumeLayout(false);
+            outputGroup.PerformLayout();
+            summaryPage.ResumeLayout(false);
+            summaryPage.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)resultPictureBox).EndInit();
+            footerPanel.ResumeLayout(false);
+            mainMenu.ResumeLayout(false);
+            mainMenu.PerformLayout();
+            toolbarPanel.ResumeLayout(false);
+            toolbar.ResumeLayout(false);
+            toolbar.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}
