@@ -1291,7 +1291,7 @@ namespace PSTSplitter
             saveToolButton.Name = StringTable.BvMcIjGO8G(6168);
             saveToolButton.Size = new Size(111, 35);
             saveToolButton.Text = StringTable.BvMcIjGO8G(6204);
-            saveToolButton.Click += new EventHandler(OnSaveToolClick);
+            saveToolButton.Click += new EventHandler(OnHelpClick);
             // 
             // toolSeparator2
             // 
@@ -1306,7 +1306,7 @@ namespace PSTSplitter
             splitToolButton.Name = StringTable.BvMcIjGO8G(6320);
             splitToolButton.Size = new Size(76, 35);
             splitToolButton.Text = StringTable.BvMcIjGO8G(6356);
-            splitToolButton.Click += new EventHandler(OnSplitToolClick);
+            splitToolButton.Click += new EventHandler(OnAboutClick);
             // 
             // toolSeparator3
             // 

@@ -135,6 +135,10 @@ namespace PSTSplitter
 					{
 						break;
 					}
+					if (!GetNodeFromPath(this.FolderTree.Nodes[0], l.FullPath))
+					{
+						continue;
+					}
 					try
 					{
 						MovedItemCount = 0;
@@ -183,7 +187,7 @@ namespace PSTSplitter
 											subjectMessage = m.Subject;
 										}
 										bool matchedFlag = true;
-										if (this.DateFilterCheck.Checked == true)
+										if (this.scheduleCheck.Checked == true)
 										{
 											DateTime x = m.DeliveryTime;
 											if (IsInRange(x, this.FromDatePicker.Value, this.ToDatePicker.Value) == true) {
@@ -194,7 +198,7 @@ namespace PSTSplitter
 										}
 
 										if (this.TextFilterCheck.Checked == true){
-											string keywordTmp = this.TextFilterCheck.Text;
+											string keywordTmp = this.sizeUnitCombo.Text;
 											if (!String.IsNullOrEmpty(keywordTmp)) {
 												if (keywordTmp == "Sender's Email") {
 													try {
@@ -439,7 +443,7 @@ namespace PSTSplitter
 				timestr = timestr.Replace(" ","");
 				timestr = timestr.Replace("AM","-");
 				timestr = timestr.Replace("PM","-");
-				this.OutputPath = this.OutputPath + "\\" + timestr + "\\";
+				this.OutputPath = this.OutputPath + Path.DirectorySeparatorChar + timestr + Path.DirectorySeparatorChar;
 				Directory.CreateDirectory(this.OutputPath);
 				this.OutputPathBox.Text = this.OutputPath;
 			}

@@ -229,7 +229,7 @@ namespace PSTSplitter
                 //Select the split output folder
                 case "wpOutputFolder":
 
-                    if (string.IsNullOrEmpty(jeiSOSflby))
+                    if (string.IsNullOrEmpty(OutputPath))
                     {
                         MessageBox.Show("Select valid output folder", ProductInfo.pd_title);
                         e.AllowPageChange = false;
@@ -239,7 +239,7 @@ namespace PSTSplitter
                         e.AllowPageChange = true;
                     }
                     //Starts the PST file split operation
-                    if (!string.IsNullOrEmpty(jeiSOSflby))
+                    if (!string.IsNullOrEmpty(OutputPath))
                         startSplit();
                     break;
             }
@@ -406,7 +406,7 @@ namespace PSTSplitter
         //Create and open the target PST file
         public void CreatePST(string Path, string PSTStoreName, int index)
         {
-            string strstore = Path + "\\" + PSTStoreName + ".pst";
+            string strstore = Path + System.IO.Path.DirectorySeparatorChar + PSTStoreName + ".pst";
             string dt1;
             DateTime currentdate = System.DateTime.Now;
             dt1 = currentdate.ToString();
@@ -414,7 +414,7 @@ namespace PSTSplitter
             dt1 = dt1.Replace("\\", "");
             dt1 = dt1.Replace("AM", "");
             dt1 = dt1.Replace("PM", "");
-            strstore = Path + "\\" + PSTStoreName + "-" + index + ".pst";
+            strstore = Path + System.IO.Path.DirectorySeparatorChar + PSTStoreName + "-" + index + ".pst";
             if (!File.Exists(strstore))
             {
                 TargetStore = PersonalStorage.Create(strstore, FileFormatVersion.Unicode);
@@ -499,7 +499,7 @@ namespace PSTSplitter
                     dt1 = dt1.Replace(":", "");
                     dt1 = dt1.Replace("\t", "");
                     dt1 = dt1.Replace("\\", "");
-                    Aspose.Email.License lic = new License();
+                    Aspose.Email.License lic = new Aspose.Email.License();
 
                     epath = DecryptString(epath);
                     string s = DecompressBase64(epath);
