@@ -426,7 +426,7 @@ namespace PSTSplitter
             if (Uri.TryCreate(url, UriKind.Absolute, out uri) &&
                 (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                Process.Start(uri.AbsoluteUri);
+                DesktopShell.Open(uri.AbsoluteUri);
             }
         }
         public int GetCheckedNodesCount(TreeNodeCollection nodes)

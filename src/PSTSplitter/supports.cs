@@ -347,7 +347,7 @@ namespace PSTSplitter
 				return;
 			}
 
-			Process.Start(this.OutputPath);
+			DesktopShell.Open(this.OutputPath);
 
 			this.Wizard.ClickNext();
 			this.LoadButton.Text = "Close";
@@ -559,7 +559,7 @@ namespace PSTSplitter
 
 		void OnBuyLinkClick(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(ProductInfo.pd_buyurl);
+			DesktopShell.Open(ProductInfo.pd_buyurl);
 		}
 
 		void OnPreviousPageClick(object sender, EventArgs e)
@@ -570,7 +570,7 @@ namespace PSTSplitter
 
 		void OnHelpLinkClick(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(ProductInfo.pd_helpurl);
+			DesktopShell.Open(ProductInfo.pd_helpurl);
 		}
 		
 		void OnPanelPaint(object sender, PaintEventArgs e)
@@ -632,7 +632,7 @@ namespace PSTSplitter
 
 		void OpenOutputAndFinish()
 		{
-			System.Diagnostics.Process.Start(this.OutputPath);
+			DesktopShell.Open(this.OutputPath);
 
 			this.Wizard.ClickNext();
 			this.LoadButton.Text = "Close";
