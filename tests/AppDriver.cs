@@ -81,7 +81,7 @@ namespace PSTSplitter.Tests
         }
 
         // Steps 2 to 6: split options as they are set, an output folder, then the split until the finished page.
-        public string Split(Action<AppDriver> options = null, Action<AppDriver> whileSplitting = null)
+        public string Split(Action<AppDriver> options = null, Action<AppDriver> beforeSplit = null)
         {
             Start();
             if (options != null)
@@ -90,9 +90,9 @@ namespace PSTSplitter.Tests
             string output = Path.Combine(Dir, "out") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(output);
             Set("OutputPath", output);
+            if (beforeSplit != null)
+                beforeSplit(this);
             Start();
-            if (whileSplitting != null)
-                whileSplitting(this);
             PumpUntil(() => Page == "wpFinish");
             return output;
         }
