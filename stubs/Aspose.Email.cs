@@ -46,7 +46,8 @@ namespace Aspose.Email.Storage.Pst
         Journal,
         Appointments,
         Contacts,
-        Tasks
+        Tasks,
+        Drafts
     }
 
     public class PersonalStorage : IDisposable

@@ -72,20 +72,25 @@ namespace PSTSplitter.Tests
             }
         }
 
-        [Fact]
-        public void TheDateFilterCopiesOnlyMessagesDeliveredInTheRange()
+        [Theory]
+        [InlineData(null, new[] { "In range mail", "In range note" })]
+        [InlineData("mail", new[] { "In range mail" })]
+        public void TheDateFilterCopiesOnlyMessagesDeliveredInTheRangeAndATextFilterNarrowsThem(string text, string[] expected)
         {
             using (AppDriver app = new AppDriver())
             {
-                app.OpenStore(app.WriteStore("mail", Folder("Inbox", Message("Old", delivery: "2022-05-01T10:00:00"),
-                    Message("In range", delivery: "2023-06-01T10:00:00"), Message("New", delivery: "2024-02-01T10:00:00"))));
+                app.OpenStore(app.WriteStore("mail", Folder("Inbox", Message("Old mail", delivery: "2022-05-01T10:00:00"),
+                    Message("In range mail", delivery: "2023-06-01T10:00:00"), Message("In range note", delivery: "2023-06-01T10:00:00"), Message("New mail", delivery: "2024-02-01T10:00:00"))));
                 string output = app.Split(a =>
                 {
                     a.Get<CheckBox>("scheduleCheck").Checked = true;
                     a.Get<DateTimePicker>("FromDatePicker").Value = new DateTime(2023, 1, 1);
                     a.Get<DateTimePicker>("ToDatePicker").Value = new DateTime(2023, 12, 31);
+                    a.Get<CheckBox>("TextFilterCheck").Checked = text != null;
+                    a.Get<ComboBox>("sizeUnitCombo").SelectedItem = "Subject";
+                    a.Get<TextBox>("FilterTextBox").Text = text;
                 });
-                Assert.Equal(new[] { "In range" }, Read(Path.Combine(output, "mail-0.pst"))["Inbox"]);
+                Assert.Equal(expected, Read(Path.Combine(output, "mail-0.pst"))["Inbox"]);
             }
         }
 
@@ -124,6 +129,38 @@ namespace PSTSplitter.Tests
                 var copied = Read(Path.Combine(app.Split(), "mail-0.pst"));
                 Assert.Equal(Enumerable.Range(1, 31).Select(i => "Old " + i), copied["Archive"]);
                 Assert.Equal(5, copied["Inbox"].Length);
+            }
+        }
+
+        [Fact]
+        public void EachFolderIsCreatedWithTheContainerClassOfItsKind()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                Func<string, string, XElement> folder = (name, kind) => new XElement("folder", new XAttribute("name", name), new XAttribute("class", kind), Message(name));
+                app.OpenStore(app.WriteStore("mail", folder("Meetings", "IPF.Appointment"), folder("Todo", "IPF.Task"), folder("Stickies", "IPF.StickyNote"),
+                    folder("People", "IPF.Contact"), new XElement("folder", new XAttribute("name", "junk"), Message("Spam"))));
+                var kinds = XDocument.Load(Path.Combine(app.Split(), "mail-0.pst")).Descendants("folder").ToDictionary(f => (string)f.Attribute("name"), f => (string)f.Attribute("class"));
+                Assert.Equal("IPF.Appointment", kinds["Meetings"]);
+                Assert.Equal("IPF.Task", kinds["Todo"]);
+                Assert.Equal("IPF.StickyNote", kinds["Stickies"]);
+                Assert.Equal("IPF.Contact", kinds["People"]);
+                Assert.Equal("IPF.Note", kinds["junk"]);
+                Assert.Equal("IPF.Note", kinds["Drafts"]);
+            }
+        }
+
+        [Fact]
+        public void AnItemThatCannotBeCopiedIsReportedAndNotShownAsSuccess()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                XElement corrupt = Message("Broken");
+                corrupt.SetAttributeValue("size", "unreadable");
+                app.OpenStore(app.WriteStore("mail", Folder("Inbox", corrupt, Message("Fine"))));
+                string output = app.Split();
+                Assert.Equal(new[] { "Fine" }, Read(Path.Combine(output, "mail-0.pst"))["Inbox"]);
+                Assert.StartsWith("PST File Completed with errors: ", app.Get<Label>("ResultLabel").Text);
             }
         }
 

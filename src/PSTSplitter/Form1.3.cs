@@ -499,6 +499,8 @@ namespace PSTSplitter
         private int GetFolderImageIndex(string folderName, string ContainerClass)
         {
             int imgIndex = 0;
+            if (ContainerClass == null)
+                ContainerClass = "";
             if (folderName == this.ProductName)
                 imgIndex = 0;
             else if (folderName == StringResources.StringTable.GetString(9850) || folderName == StringResources.StringTable.GetString(9864))

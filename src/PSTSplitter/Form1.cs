@@ -27,6 +27,7 @@ namespace PSTSplitter
         private List<clsFolderList> FolderList;
         private bool isSplitting;
         private bool isStopRunning;
+        private string SplitError;
         private string OutputPath;
         private bool PstFileSelected;
         private PersonalStorage SourceStore;

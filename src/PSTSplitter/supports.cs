@@ -46,6 +46,7 @@ namespace PSTSplitter
 			}
 
 			this.isStopRunning = false;
+			this.SplitError = null;
 
 			long boxSize = 209715200;
 			if (fileSplitname == "200 MB")
@@ -197,13 +198,13 @@ namespace PSTSplitter
 											}
 										}
 
-										if (this.TextFilterCheck.Checked == true){
+										if (this.TextFilterCheck.Checked == true && matchedFlag == true){
 											string keywordTmp = this.sizeUnitCombo.Text;
 											if (!String.IsNullOrEmpty(keywordTmp)) {
 												if (keywordTmp == "Sender's Email") {
 													try {
 														string search_keyword = this.FilterTextBox.Text.ToLower();
-														if (m.SenderName.ToLower().Contains(search_keyword) || m.SenderEmailAddress.ToLower().Contains(search_keyword)) {
+														if ((m.SenderName ?? "").ToLower().Contains(search_keyword) || (m.SenderEmailAddress ?? "").ToLower().Contains(search_keyword)) {
 																matchedFlag = true;
 														} else{
 																matchedFlag = false;
@@ -314,21 +315,21 @@ namespace PSTSplitter
 										string processstr = MovedItemCount.ToString() + "/" + totalLogCount5.ToString();
 										this.Invoke(ProgressCallback, new object[] { subjectMessage, processstr, MovedItemCount });
 									}
-									catch
+									catch (Exception ex)
 									{
-
+										this.SplitError = ex.Message;
 									}
 								}
 							}
-							catch
+							catch (Exception ex)
 							{
-
+								this.SplitError = ex.Message;
 							}
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
-
+						this.SplitError = ex.Message;
 					}
 				}
 				ReleaseStore();
@@ -351,7 +352,7 @@ namespace PSTSplitter
 
 			this.Wizard.ClickNext();
 			this.LoadButton.Text = "Close";
-			this.ResultLabel.Text = "PST File Completed!";
+			this.ResultLabel.Text = this.SplitError == null ? "PST File Completed!" : "PST File Completed with errors: " + this.SplitError;
 			this.LoadButton.Enabled = true;
 
 		}
@@ -636,7 +637,7 @@ namespace PSTSplitter
 
 			this.Wizard.ClickNext();
 			this.LoadButton.Text = "Close";
-			this.ResultLabel.Text = "PST File Completed!";
+			this.ResultLabel.Text = this.SplitError == null ? "PST File Completed!" : "PST File Completed with errors: " + this.SplitError;
 			this.LoadButton.Enabled = true;
 
 		}

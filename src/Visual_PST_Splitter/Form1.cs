@@ -138,11 +138,12 @@ namespace PSTSplitter
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, ProductInfo.pd_title);
                 }
             }
-            if (FolderTree.InvokeRequired)
+            if (TreeNodeAll != null && FolderTree.InvokeRequired)
             {
                 if (FolderDelegate == null)
                     FolderDelegate = delegate
@@ -153,7 +154,7 @@ namespace PSTSplitter
                     };
                 this.FolderTree.Invoke(FolderDelegate);
             }
-            else
+            else if (TreeNodeAll != null)
             {
                 TreeNodeAll.Checked = true;
                 FolderTree.ExpandAll();
@@ -320,25 +321,25 @@ namespace PSTSplitter
                 //Assign storeType - Calender/Tasks/Notes
                 if (FolderType == "IPF.Appointment" || FolderType.ToLower() == "calender")
                 {
-                    FolderType = "Appointments";
+                    FolderType = "IPF.Appointment";
                 }
                 else if (FolderType == "IPF.Task" || FolderType.ToLower() == "task")
                 {
-                    FolderType = "Tasks";
+                    FolderType = "IPF.Task";
                 }
                 else if (FolderType == "IPF.StickyNote" || FolderType.ToLower() == "notes")
                 {
-                    FolderType = "Notes";
+                    FolderType = "IPF.StickyNote";
                 }
                 else if (FolderType == "IPF.Activity" || FolderType.ToLower() == "journal")
                 {
-                    FolderType = "Activities";
+                    FolderType = "IPF.Journal";
                 }
                 else if (FolderType == "IPF.Contact" || FolderType.ToLower() == "contacts")
                 {
-                    FolderType = "Contacts";
+                    FolderType = "IPF.Contact";
                 }
-
+                bool typeByName = FolderType == "";
 
                 foreach (string subFolder in arrSubFolderPath)
                 {
@@ -358,7 +359,7 @@ namespace PSTSplitter
                             }
                             if (!booInStore)
                             {
-                                if (FolderType == "")
+                                if (typeByName)
                                 {
                                     if (subFolder == "Inbox")
                                     {
@@ -366,23 +367,23 @@ namespace PSTSplitter
                                     }
                                     else if (subFolder == "Outbox")
                                     {
-                                        FolderType = "Contacts";
+                                        FolderType = "IPF.Note";
                                     }
                                     else if (subFolder == "Sent Items")
                                     {
-                                        FolderType = "Appointments";
+                                        FolderType = "IPF.Note";
                                     }
                                     else if (subFolder == "Journal")
                                     {
-                                        FolderType = "Tasks";
+                                        FolderType = "IPF.Journal";
                                     }
                                     else if (subFolder == "IPF.Activity")
                                     {
-                                        FolderType = "Activities";
+                                        FolderType = "IPF.Journal";
                                     }
                                     else if (subFolder == "junk")
                                     {
-                                        FolderType = "Notes";
+                                        FolderType = "IPF.Note";
                                     }
                                     else
                                     {
@@ -395,6 +396,7 @@ namespace PSTSplitter
                         }
                         catch
                         {
+                            throw;
                         }
                     }
                 }
@@ -436,7 +438,7 @@ namespace PSTSplitter
                     TargetStore.CreatePredefinedFolder("Inbox", StandardIpmFolder.Inbox);
                     TargetStore.CreatePredefinedFolder("Calendar", StandardIpmFolder.Appointments);
                     TargetStore.CreatePredefinedFolder("Contacts", StandardIpmFolder.Contacts);
-                    TargetStore.CreatePredefinedFolder("Drafts", StandardIpmFolder.Tasks);
+                    TargetStore.CreatePredefinedFolder("Drafts", StandardIpmFolder.Drafts);
                 }
                 catch
                 {
@@ -451,7 +453,7 @@ namespace PSTSplitter
             {
                 TargetStore.Dispose();
             }
-            catch { };
+            catch (Exception ex) { SplitError = ex.Message; };
         }
 
         //get folder from folders list for syncing
