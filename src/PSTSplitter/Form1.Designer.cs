@@ -234,9 +234,9 @@ namespace PSTSplitter
             // 
             // logoPictureBox
             // 
-            logoPictureBox.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(0));
+            logoPictureBox.Image = (Image)resources.GetObject(StringTable.GetString(0));
             logoPictureBox.Location = new Point(2, 3);
-            logoPictureBox.Name = StringTable.BvMcIjGO8G(38);
+            logoPictureBox.Name = StringTable.GetString(38);
             logoPictureBox.Size = new Size(222, 69);
             logoPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
             logoPictureBox.TabIndex = 3;
@@ -246,9 +246,9 @@ namespace PSTSplitter
             // 
             headerPictureBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             headerPictureBox.BackColor = Color.FromArgb(255, 242, 196);
-            headerPictureBox.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(64));
+            headerPictureBox.Image = (Image)resources.GetObject(StringTable.GetString(64));
             headerPictureBox.Location = new Point(601, 3);
-            headerPictureBox.Name = StringTable.BvMcIjGO8G(102);
+            headerPictureBox.Name = StringTable.GetString(102);
             headerPictureBox.Size = new Size(324, 69);
             headerPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
             headerPictureBox.TabIndex = 4;
@@ -260,7 +260,7 @@ namespace PSTSplitter
             buttonPanel.BackColor = Color.FromArgb(192, 0, 0);
             buttonPanel.ForeColor = Color.DarkRed;
             buttonPanel.Location = new Point(-2, 107);
-            buttonPanel.Name = StringTable.BvMcIjGO8G(128);
+            buttonPanel.Name = StringTable.GetString(128);
             buttonPanel.Size = new Size(932, 1);
             buttonPanel.TabIndex = 6;
             // 
@@ -271,7 +271,7 @@ namespace PSTSplitter
             contentPanel.Controls.Add(headerPictureBox);
             contentPanel.Dock = DockStyle.Top;
             contentPanel.Location = new Point(0, 28);
-            contentPanel.Name = StringTable.BvMcIjGO8G(144);
+            contentPanel.Name = StringTable.GetString(144);
             contentPanel.Size = new Size(931, 79);
             contentPanel.TabIndex = 12;
             // 
@@ -279,11 +279,11 @@ namespace PSTSplitter
             // 
             Wizard.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             Wizard.BackButtonEnabled = true;
-            Wizard.BackButtonText = StringTable.BvMcIjGO8G(160);
+            Wizard.BackButtonText = StringTable.GetString(160);
             Wizard.ButtonLayout = ButtonLayoutKind.Default;
             Wizard.ButtonsVisible = false;
             Wizard.CancelButton = false;
-            Wizard.CancelButtonText = StringTable.BvMcIjGO8G(176);
+            Wizard.CancelButtonText = StringTable.GetString(176);
             Wizard.Controls.Add(progressPage);
             Wizard.Controls.Add(selectFilePage);
             Wizard.Controls.Add(splitOptionsPage);
@@ -293,14 +293,14 @@ namespace PSTSplitter
             Wizard.CurrentPageIsFinishPage = false;
             Wizard.FinishButton = true;
             Wizard.FinishButtonEnabled = true;
-            Wizard.FinishButtonText = StringTable.BvMcIjGO8G(194);
+            Wizard.FinishButtonText = StringTable.GetString(194);
             Wizard.FlatStyle = FlatStyle.Standard;
             Wizard.HelpButton = false;
-            Wizard.HelpButtonText = StringTable.BvMcIjGO8G(212);
+            Wizard.HelpButtonText = StringTable.GetString(212);
             Wizard.Location = new Point(9, 154);
-            Wizard.Name = StringTable.BvMcIjGO8G(226);
+            Wizard.Name = StringTable.GetString(226);
             Wizard.NextButtonEnabled = true;
-            Wizard.NextButtonText = StringTable.BvMcIjGO8G(260);
+            Wizard.NextButtonText = StringTable.GetString(260);
             Wizard.ProcessKeys = false;
             Wizard.Size = new Size(910, 406);
             Wizard.TabIndex = 13;
@@ -320,16 +320,16 @@ namespace PSTSplitter
             progressPage.Dock = DockStyle.Fill;
             progressPage.Header = false;
             progressPage.HeaderBackgroundColor = Color.White;
-            progressPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
-            progressPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(292));
+            progressPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            progressPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(292));
             progressPage.HeaderImageVisible = true;
-            progressPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            progressPage.HeaderTitle = StringTable.GetString(370);
             progressPage.Location = new Point(0, 0);
-            progressPage.Name = StringTable.BvMcIjGO8G(426);
+            progressPage.Name = StringTable.GetString(426);
             progressPage.PreviousPage = 1;
             progressPage.Size = new Size(910, 406);
-            progressPage.SubTitle = StringTable.BvMcIjGO8G(480);
-            progressPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            progressPage.SubTitle = StringTable.GetString(480);
+            progressPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
             progressPage.TabIndex = 3;
             // 
             // progressPanel
@@ -345,26 +345,26 @@ namespace PSTSplitter
             progressPanel.Controls.Add(sizeGroup);
             progressPanel.Dock = DockStyle.Fill;
             progressPanel.Location = new Point(0, 0);
-            progressPanel.Name = StringTable.BvMcIjGO8G(546);
+            progressPanel.Name = StringTable.GetString(546);
             progressPanel.Size = new Size(910, 406);
             progressPanel.TabIndex = 60;
             // 
             // trialLabel
             // 
             trialLabel.AutoSize = true;
-            trialLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            trialLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             trialLabel.ForeColor = Color.Black;
             trialLabel.Location = new Point(11, 7);
-            trialLabel.Name = StringTable.BvMcIjGO8G(582);
+            trialLabel.Name = StringTable.GetString(582);
             trialLabel.Size = new Size(201, 21);
             trialLabel.TabIndex = 60;
-            trialLabel.Text = StringTable.BvMcIjGO8G(598);
+            trialLabel.Text = StringTable.GetString(598);
             // 
             // registerPanel
             // 
             registerPanel.BackColor = Color.FromArgb(0, 192, 192);
             registerPanel.Location = new Point(13, 33);
-            registerPanel.Name = StringTable.BvMcIjGO8G(658);
+            registerPanel.Name = StringTable.GetString(658);
             registerPanel.Size = new Size(338, 1);
             registerPanel.TabIndex = 61;
             // 
@@ -374,32 +374,32 @@ namespace PSTSplitter
             keepFoldersCheck.Checked = true;
             keepFoldersCheck.CheckState = CheckState.Checked;
             keepFoldersCheck.Location = new Point(8, 56);
-            keepFoldersCheck.Name = StringTable.BvMcIjGO8G(674);
+            keepFoldersCheck.Name = StringTable.GetString(674);
             keepFoldersCheck.Size = new Size(107, 17);
             keepFoldersCheck.TabIndex = 57;
-            keepFoldersCheck.Text = StringTable.BvMcIjGO8G(696);
+            keepFoldersCheck.Text = StringTable.GetString(696);
             keepFoldersCheck.UseVisualStyleBackColor = true;
             // 
             // titleLabel
             // 
             titleLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             titleLabel.AutoSize = true;
-            titleLabel.Font = new Font(StringTable.BvMcIjGO8G(734), 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(254)));
+            titleLabel.Font = new Font(StringTable.GetString(734), 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(254)));
             titleLabel.ForeColor = Color.Brown;
             titleLabel.Location = new Point(583, 331);
-            titleLabel.Name = StringTable.BvMcIjGO8G(770);
+            titleLabel.Name = StringTable.GetString(770);
             titleLabel.Size = new Size(286, 18);
             titleLabel.TabIndex = 5;
-            titleLabel.Text = StringTable.BvMcIjGO8G(788);
+            titleLabel.Text = StringTable.GetString(788);
             // 
             // TextFilterCheck
             // 
             TextFilterCheck.AutoSize = true;
             TextFilterCheck.Location = new Point(8, 241);
-            TextFilterCheck.Name = StringTable.BvMcIjGO8G(886);
+            TextFilterCheck.Name = StringTable.GetString(886);
             TextFilterCheck.Size = new Size(166, 17);
             TextFilterCheck.TabIndex = 59;
-            TextFilterCheck.Text = StringTable.BvMcIjGO8G(908);
+            TextFilterCheck.Text = StringTable.GetString(908);
             TextFilterCheck.UseVisualStyleBackColor = true;
             // 
             // optionsGroup
@@ -408,7 +408,7 @@ namespace PSTSplitter
             optionsGroup.Controls.Add(SplitSizeBox);
             optionsGroup.Controls.Add(fromLabel);
             optionsGroup.Location = new Point(8, 79);
-            optionsGroup.Name = StringTable.BvMcIjGO8G(974);
+            optionsGroup.Name = StringTable.GetString(974);
             optionsGroup.Size = new Size(899, 65);
             optionsGroup.TabIndex = 51;
             optionsGroup.TabStop = false;
@@ -417,10 +417,10 @@ namespace PSTSplitter
             // 
             fromLabel.AutoSize = true;
             fromLabel.Location = new Point(17, 31);
-            fromLabel.Name = StringTable.BvMcIjGO8G(996);
+            fromLabel.Name = StringTable.GetString(996);
             fromLabel.Size = new Size(76, 13);
             fromLabel.TabIndex = 30;
-            fromLabel.Text = StringTable.BvMcIjGO8G(1012);
+            fromLabel.Text = StringTable.GetString(1012);
             // 
             // dateRangeGroup
             // 
@@ -429,7 +429,7 @@ namespace PSTSplitter
             dateRangeGroup.Controls.Add(sizeUnitCombo);
             dateRangeGroup.Controls.Add(sizeUnitLabel);
             dateRangeGroup.Location = new Point(8, 255);
-            dateRangeGroup.Name = StringTable.BvMcIjGO8G(1046);
+            dateRangeGroup.Name = StringTable.GetString(1046);
             dateRangeGroup.Size = new Size(861, 65);
             dateRangeGroup.TabIndex = 55;
             dateRangeGroup.TabStop = false;
@@ -438,7 +438,7 @@ namespace PSTSplitter
             // 
             FilterTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             FilterTextBox.Location = new Point(245, 26);
-            FilterTextBox.Name = StringTable.BvMcIjGO8G(1068);
+            FilterTextBox.Name = StringTable.GetString(1068);
             FilterTextBox.Size = new Size(609, 20);
             FilterTextBox.TabIndex = 2;
             // 
@@ -446,13 +446,13 @@ namespace PSTSplitter
             // 
             sizeUnitCombo.FormattingEnabled = true;
             sizeUnitCombo.Items.AddRange(new object[] {
-                StringTable.BvMcIjGO8G(1088),
-                StringTable.BvMcIjGO8G(1100),
-                StringTable.BvMcIjGO8G(1108),
-                StringTable.BvMcIjGO8G(1116),
-                StringTable.BvMcIjGO8G(1126)});
+                StringTable.GetString(1088),
+                StringTable.GetString(1100),
+                StringTable.GetString(1108),
+                StringTable.GetString(1116),
+                StringTable.GetString(1126)});
             sizeUnitCombo.Location = new Point(118, 26);
-            sizeUnitCombo.Name = StringTable.BvMcIjGO8G(1144);
+            sizeUnitCombo.Name = StringTable.GetString(1144);
             sizeUnitCombo.Size = new Size(121, 21);
             sizeUnitCombo.TabIndex = 1;
             // 
@@ -460,19 +460,19 @@ namespace PSTSplitter
             // 
             sizeUnitLabel.AutoSize = true;
             sizeUnitLabel.Location = new Point(14, 29);
-            sizeUnitLabel.Name = StringTable.BvMcIjGO8G(1166);
+            sizeUnitLabel.Name = StringTable.GetString(1166);
             sizeUnitLabel.Size = new Size(98, 13);
             sizeUnitLabel.TabIndex = 0;
-            sizeUnitLabel.Text = StringTable.BvMcIjGO8G(1184);
+            sizeUnitLabel.Text = StringTable.GetString(1184);
             // 
             // scheduleCheck
             // 
             scheduleCheck.AutoSize = true;
             scheduleCheck.Location = new Point(8, 150);
-            scheduleCheck.Name = StringTable.BvMcIjGO8G(1224);
+            scheduleCheck.Name = StringTable.GetString(1224);
             scheduleCheck.Size = new Size(194, 17);
             scheduleCheck.TabIndex = 58;
-            scheduleCheck.Text = StringTable.BvMcIjGO8G(1246);
+            scheduleCheck.Text = StringTable.GetString(1246);
             scheduleCheck.UseVisualStyleBackColor = true;
             // 
             // sizeGroup
@@ -483,7 +483,7 @@ namespace PSTSplitter
             sizeGroup.Controls.Add(ToDatePicker);
             sizeGroup.Controls.Add(FromDatePicker);
             sizeGroup.Location = new Point(8, 170);
-            sizeGroup.Name = StringTable.BvMcIjGO8G(1314);
+            sizeGroup.Name = StringTable.GetString(1314);
             sizeGroup.Size = new Size(899, 65);
             sizeGroup.TabIndex = 53;
             sizeGroup.TabStop = false;
@@ -493,32 +493,32 @@ namespace PSTSplitter
             toLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             toLabel.AutoSize = true;
             toLabel.Location = new Point(607, 25);
-            toLabel.Name = StringTable.BvMcIjGO8G(1336);
+            toLabel.Name = StringTable.GetString(1336);
             toLabel.Size = new Size(52, 13);
             toLabel.TabIndex = 7;
-            toLabel.Text = StringTable.BvMcIjGO8G(1352);
+            toLabel.Text = StringTable.GetString(1352);
             // 
             // sizeLimitLabel
             // 
             sizeLimitLabel.AutoSize = true;
             sizeLimitLabel.Location = new Point(8, 25);
-            sizeLimitLabel.Name = StringTable.BvMcIjGO8G(1372);
+            sizeLimitLabel.Name = StringTable.GetString(1372);
             sizeLimitLabel.Size = new Size(64, 13);
             sizeLimitLabel.TabIndex = 6;
-            sizeLimitLabel.Text = StringTable.BvMcIjGO8G(1390);
+            sizeLimitLabel.Text = StringTable.GetString(1390);
             // 
             // ToDatePicker
             // 
             ToDatePicker.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             ToDatePicker.Location = new Point(665, 22);
-            ToDatePicker.Name = StringTable.BvMcIjGO8G(1420);
+            ToDatePicker.Name = StringTable.GetString(1420);
             ToDatePicker.Size = new Size(220, 20);
             ToDatePicker.TabIndex = 5;
             // 
             // FromDatePicker
             // 
             FromDatePicker.Location = new Point(102, 22);
-            FromDatePicker.Name = StringTable.BvMcIjGO8G(1454);
+            FromDatePicker.Name = StringTable.GetString(1454);
             FromDatePicker.Size = new Size(273, 20);
             FromDatePicker.TabIndex = 4;
             // 
@@ -528,16 +528,16 @@ namespace PSTSplitter
             finishPage.Dock = DockStyle.Fill;
             finishPage.Header = false;
             finishPage.HeaderBackgroundColor = Color.White;
-            finishPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
-            finishPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(1488));
+            finishPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            finishPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(1488));
             finishPage.HeaderImageVisible = true;
-            finishPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            finishPage.HeaderTitle = StringTable.GetString(370);
             finishPage.Location = new Point(0, 0);
-            finishPage.Name = StringTable.BvMcIjGO8G(1566);
+            finishPage.Name = StringTable.GetString(1566);
             finishPage.PreviousPage = 2;
             finishPage.Size = new Size(910, 406);
-            finishPage.SubTitle = StringTable.BvMcIjGO8G(480);
-            finishPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            finishPage.SubTitle = StringTable.GetString(480);
+            finishPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
             finishPage.TabIndex = 4;
             // 
             // treePanel
@@ -551,35 +551,35 @@ namespace PSTSplitter
             treePanel.Controls.Add(pstPathLabel);
             treePanel.Dock = DockStyle.Fill;
             treePanel.Location = new Point(0, 0);
-            treePanel.Name = StringTable.BvMcIjGO8G(1620);
+            treePanel.Name = StringTable.GetString(1620);
             treePanel.Size = new Size(910, 406);
             treePanel.TabIndex = 51;
             // 
             // logLabel
             // 
             logLabel.AutoSize = true;
-            logLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            logLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             logLabel.Location = new Point(293, 197);
-            logLabel.Name = StringTable.BvMcIjGO8G(1636);
+            logLabel.Name = StringTable.GetString(1636);
             logLabel.Size = new Size(264, 15);
             logLabel.TabIndex = 58;
-            logLabel.Text = StringTable.BvMcIjGO8G(1654);
+            logLabel.Text = StringTable.GetString(1654);
             // 
             // footerLabel
             // 
             footerLabel.AutoSize = true;
-            footerLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 14.25F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            footerLabel.Font = new Font(StringTable.GetString(562), 14.25F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             footerLabel.Location = new Point(26, 43);
-            footerLabel.Name = StringTable.BvMcIjGO8G(1758);
+            footerLabel.Name = StringTable.GetString(1758);
             footerLabel.Size = new Size(186, 20);
             footerLabel.TabIndex = 57;
-            footerLabel.Text = StringTable.BvMcIjGO8G(1774);
+            footerLabel.Text = StringTable.GetString(1774);
             // 
             // logPanel
             // 
             logPanel.BackColor = Color.FromArgb(0, 192, 192);
             logPanel.Location = new Point(29, 71);
-            logPanel.Name = StringTable.BvMcIjGO8G(1834);
+            logPanel.Name = StringTable.GetString(1834);
             logPanel.Size = new Size(210, 1);
             logPanel.TabIndex = 56;
             // 
@@ -587,12 +587,12 @@ namespace PSTSplitter
             // 
             browseButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             browseButton.FlatStyle = FlatStyle.Flat;
-            browseButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(1852));
+            browseButton.Image = (Image)resources.GetObject(StringTable.GetString(1852));
             browseButton.Location = new Point(780, 144);
-            browseButton.Name = StringTable.BvMcIjGO8G(1882);
+            browseButton.Name = StringTable.GetString(1882);
             browseButton.Size = new Size(109, 29);
             browseButton.TabIndex = 55;
-            browseButton.Text = StringTable.BvMcIjGO8G(1900);
+            browseButton.Text = StringTable.GetString(1900);
             browseButton.TextImageRelation = TextImageRelation.ImageBeforeText;
             browseButton.UseVisualStyleBackColor = true;
             browseButton.Click += new EventHandler(OnBrowseOutputClick);
@@ -602,19 +602,19 @@ namespace PSTSplitter
             OutputPathBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             OutputPathBox.Location = new Point(32, 144);
             OutputPathBox.Multiline = true;
-            OutputPathBox.Name = StringTable.BvMcIjGO8G(1916);
+            OutputPathBox.Name = StringTable.GetString(1916);
             OutputPathBox.Size = new Size(737, 29);
             OutputPathBox.TabIndex = 54;
             // 
             // pstPathLabel
             // 
             pstPathLabel.AutoSize = true;
-            pstPathLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            pstPathLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             pstPathLabel.Location = new Point(29, 122);
-            pstPathLabel.Name = StringTable.BvMcIjGO8G(1936);
+            pstPathLabel.Name = StringTable.GetString(1936);
             pstPathLabel.Size = new Size(100, 15);
             pstPathLabel.TabIndex = 53;
-            pstPathLabel.Text = StringTable.BvMcIjGO8G(1952);
+            pstPathLabel.Text = StringTable.GetString(1952);
             // 
             // selectFilePage
             // 
@@ -623,16 +623,16 @@ namespace PSTSplitter
             selectFilePage.Controls.Add(folderSelectionPanel);
             selectFilePage.Header = false;
             selectFilePage.HeaderBackgroundColor = Color.White;
-            selectFilePage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
-            selectFilePage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(1992));
+            selectFilePage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            selectFilePage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(1992));
             selectFilePage.HeaderImageVisible = true;
-            selectFilePage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            selectFilePage.HeaderTitle = StringTable.GetString(370);
             selectFilePage.Location = new Point(0, 0);
-            selectFilePage.Name = StringTable.BvMcIjGO8G(2068);
+            selectFilePage.Name = StringTable.GetString(2068);
             selectFilePage.PreviousPage = 0;
             selectFilePage.Size = new Size(912, 368);
-            selectFilePage.SubTitle = StringTable.BvMcIjGO8G(480);
-            selectFilePage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            selectFilePage.SubTitle = StringTable.GetString(480);
+            selectFilePage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
             selectFilePage.TabIndex = 2;
             // 
             // folderSelectionPanel
@@ -654,135 +654,135 @@ namespace PSTSplitter
             folderSelectionPanel.Controls.Add(FolderTree);
             folderSelectionPanel.Controls.Add(waitLabel);
             folderSelectionPanel.Location = new Point(2, 2);
-            folderSelectionPanel.Name = StringTable.BvMcIjGO8G(2120);
+            folderSelectionPanel.Name = StringTable.GetString(2120);
             folderSelectionPanel.Size = new Size(904, 361);
             folderSelectionPanel.TabIndex = 53;
             // 
             // copyrightLabel
             // 
             copyrightLabel.AutoSize = true;
-            copyrightLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            copyrightLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             copyrightLabel.Location = new Point(375, 239);
-            copyrightLabel.Name = StringTable.BvMcIjGO8G(2136);
+            copyrightLabel.Name = StringTable.GetString(2136);
             copyrightLabel.Size = new Size(260, 15);
             copyrightLabel.TabIndex = 69;
-            copyrightLabel.Text = StringTable.BvMcIjGO8G(2154);
+            copyrightLabel.Text = StringTable.GetString(2154);
             // 
             // emailLabel
             // 
             emailLabel.AutoSize = true;
-            emailLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            emailLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
             emailLabel.Location = new Point(374, 214);
-            emailLabel.Name = StringTable.BvMcIjGO8G(2256);
+            emailLabel.Name = StringTable.GetString(2256);
             emailLabel.Size = new Size(153, 15);
             emailLabel.TabIndex = 68;
-            emailLabel.Text = StringTable.BvMcIjGO8G(2274);
+            emailLabel.Text = StringTable.GetString(2274);
             // 
             // websiteLabel
             // 
             websiteLabel.AutoSize = true;
-            websiteLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            websiteLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             websiteLabel.Location = new Point(648, 171);
-            websiteLabel.Name = StringTable.BvMcIjGO8G(2330);
+            websiteLabel.Name = StringTable.GetString(2330);
             websiteLabel.Size = new Size(228, 15);
             websiteLabel.TabIndex = 67;
-            websiteLabel.Text = StringTable.BvMcIjGO8G(2348);
+            websiteLabel.Text = StringTable.GetString(2348);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
-            nameLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            nameLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
             nameLabel.Location = new Point(647, 146);
-            nameLabel.Name = StringTable.BvMcIjGO8G(2436);
+            nameLabel.Name = StringTable.GetString(2436);
             nameLabel.Size = new Size(128, 15);
             nameLabel.TabIndex = 66;
-            nameLabel.Text = StringTable.BvMcIjGO8G(2454);
+            nameLabel.Text = StringTable.GetString(2454);
             // 
             // companyLabel
             // 
             companyLabel.AutoSize = true;
-            companyLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            companyLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             companyLabel.Location = new Point(375, 171);
-            companyLabel.Name = StringTable.BvMcIjGO8G(2502);
+            companyLabel.Name = StringTable.GetString(2502);
             companyLabel.Size = new Size(214, 15);
             companyLabel.TabIndex = 65;
-            companyLabel.Text = StringTable.BvMcIjGO8G(2520);
+            companyLabel.Text = StringTable.GetString(2520);
             // 
             // serialLabel
             // 
             serialLabel.AutoSize = true;
-            serialLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            serialLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
             serialLabel.Location = new Point(374, 146);
-            serialLabel.Name = StringTable.BvMcIjGO8G(2602);
+            serialLabel.Name = StringTable.GetString(2602);
             serialLabel.Size = new Size(79, 15);
             serialLabel.TabIndex = 64;
-            serialLabel.Text = StringTable.BvMcIjGO8G(2620);
+            serialLabel.Text = StringTable.GetString(2620);
             // 
             // keyLabel
             // 
             keyLabel.AutoSize = true;
-            keyLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            keyLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             keyLabel.Location = new Point(648, 94);
-            keyLabel.Name = StringTable.BvMcIjGO8G(2650);
+            keyLabel.Name = StringTable.GetString(2650);
             keyLabel.Size = new Size(220, 15);
             keyLabel.TabIndex = 63;
-            keyLabel.Text = StringTable.BvMcIjGO8G(2668);
+            keyLabel.Text = StringTable.GetString(2668);
             // 
             // expiryLabel
             // 
             expiryLabel.AutoSize = true;
-            expiryLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            expiryLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
             expiryLabel.Location = new Point(647, 69);
-            expiryLabel.Name = StringTable.BvMcIjGO8G(2754);
+            expiryLabel.Name = StringTable.GetString(2754);
             expiryLabel.Size = new Size(87, 15);
             expiryLabel.TabIndex = 62;
-            expiryLabel.Text = StringTable.BvMcIjGO8G(2772);
+            expiryLabel.Text = StringTable.GetString(2772);
             // 
             // versionValueLabel
             // 
             versionValueLabel.AutoSize = true;
-            versionValueLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            versionValueLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             versionValueLabel.Location = new Point(375, 94);
-            versionValueLabel.Name = StringTable.BvMcIjGO8G(2806);
+            versionValueLabel.Name = StringTable.GetString(2806);
             versionValueLabel.Size = new Size(237, 15);
             versionValueLabel.TabIndex = 61;
-            versionValueLabel.Text = StringTable.BvMcIjGO8G(2824);
+            versionValueLabel.Text = StringTable.GetString(2824);
             // 
             // versionLabel
             // 
             versionLabel.AutoSize = true;
-            versionLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
+            versionLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(0)));
             versionLabel.Location = new Point(374, 69);
-            versionLabel.Name = StringTable.BvMcIjGO8G(2914);
+            versionLabel.Name = StringTable.GetString(2914);
             versionLabel.Size = new Size(75, 15);
             versionLabel.TabIndex = 60;
-            versionLabel.Text = StringTable.BvMcIjGO8G(2932);
+            versionLabel.Text = StringTable.GetString(2932);
             // 
             // optionsPanel
             // 
             optionsPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             optionsPanel.BackColor = Color.FromArgb(0, 192, 192);
             optionsPanel.Location = new Point(344, 48);
-            optionsPanel.Name = StringTable.BvMcIjGO8G(2962);
+            optionsPanel.Name = StringTable.GetString(2962);
             optionsPanel.Size = new Size(1, 297);
             optionsPanel.TabIndex = 59;
             // 
             // statusLabel
             // 
             statusLabel.AutoSize = true;
-            statusLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            statusLabel.Font = new Font(StringTable.GetString(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             statusLabel.ForeColor = Color.Black;
             statusLabel.Location = new Point(3, 6);
-            statusLabel.Name = StringTable.BvMcIjGO8G(3022);
+            statusLabel.Name = StringTable.GetString(3022);
             statusLabel.Size = new Size(214, 18);
             statusLabel.TabIndex = 45;
-            statusLabel.Text = StringTable.BvMcIjGO8G(3040);
+            statusLabel.Text = StringTable.GetString(3040);
             // 
             // summaryPanel
             // 
             summaryPanel.BackColor = Color.FromArgb(0, 192, 192);
             summaryPanel.Location = new Point(5, 32);
-            summaryPanel.Name = StringTable.BvMcIjGO8G(3106);
+            summaryPanel.Name = StringTable.GetString(3106);
             summaryPanel.Size = new Size(338, 1);
             summaryPanel.TabIndex = 58;
             // 
@@ -795,7 +795,7 @@ namespace PSTSplitter
             FolderTree.ImageIndex = 10;
             FolderTree.ImageList = iconList;
             FolderTree.Location = new Point(3, 42);
-            FolderTree.Name = StringTable.BvMcIjGO8G(3124);
+            FolderTree.Name = StringTable.GetString(3124);
             FolderTree.SelectedImageIndex = 0;
             FolderTree.Size = new Size(335, 316);
             FolderTree.TabIndex = 51;
@@ -803,31 +803,31 @@ namespace PSTSplitter
             // 
             // iconList
             // 
-            iconList.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.BvMcIjGO8G(3160));
+            iconList.ImageStream = (ImageListStreamer)resources.GetObject(StringTable.GetString(3160));
             iconList.TransparentColor = Color.Transparent;
-            iconList.Images.SetKeyName(0, StringTable.BvMcIjGO8G(3208));
-            iconList.Images.SetKeyName(1, StringTable.BvMcIjGO8G(3228));
-            iconList.Images.SetKeyName(2, StringTable.BvMcIjGO8G(3256));
-            iconList.Images.SetKeyName(3, StringTable.BvMcIjGO8G(3284));
-            iconList.Images.SetKeyName(4, StringTable.BvMcIjGO8G(3310));
-            iconList.Images.SetKeyName(5, StringTable.BvMcIjGO8G(3332));
-            iconList.Images.SetKeyName(6, StringTable.BvMcIjGO8G(3354));
-            iconList.Images.SetKeyName(7, StringTable.BvMcIjGO8G(3380));
-            iconList.Images.SetKeyName(8, StringTable.BvMcIjGO8G(3408));
-            iconList.Images.SetKeyName(9, StringTable.BvMcIjGO8G(3430));
-            iconList.Images.SetKeyName(10, StringTable.BvMcIjGO8G(3450));
+            iconList.Images.SetKeyName(0, StringTable.GetString(3208));
+            iconList.Images.SetKeyName(1, StringTable.GetString(3228));
+            iconList.Images.SetKeyName(2, StringTable.GetString(3256));
+            iconList.Images.SetKeyName(3, StringTable.GetString(3284));
+            iconList.Images.SetKeyName(4, StringTable.GetString(3310));
+            iconList.Images.SetKeyName(5, StringTable.GetString(3332));
+            iconList.Images.SetKeyName(6, StringTable.GetString(3354));
+            iconList.Images.SetKeyName(7, StringTable.GetString(3380));
+            iconList.Images.SetKeyName(8, StringTable.GetString(3408));
+            iconList.Images.SetKeyName(9, StringTable.GetString(3430));
+            iconList.Images.SetKeyName(10, StringTable.GetString(3450));
             // 
             // waitLabel
             // 
             waitLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             waitLabel.AutoSize = true;
-            waitLabel.Font = new Font(StringTable.BvMcIjGO8G(734), 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(254)));
+            waitLabel.Font = new Font(StringTable.GetString(734), 10.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(254)));
             waitLabel.ForeColor = Color.Brown;
             waitLabel.Location = new Point(586, 334);
-            waitLabel.Name = StringTable.BvMcIjGO8G(3478);
+            waitLabel.Name = StringTable.GetString(3478);
             waitLabel.Size = new Size(316, 18);
             waitLabel.TabIndex = 52;
-            waitLabel.Text = StringTable.BvMcIjGO8G(3496);
+            waitLabel.Text = StringTable.GetString(3496);
             // 
             // splitOptionsPage
             // 
@@ -840,16 +840,16 @@ namespace PSTSplitter
             splitOptionsPage.Dock = DockStyle.Fill;
             splitOptionsPage.Header = false;
             splitOptionsPage.HeaderBackgroundColor = Color.White;
-            splitOptionsPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
-            splitOptionsPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(3598));
+            splitOptionsPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            splitOptionsPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(3598));
             splitOptionsPage.HeaderImageVisible = true;
-            splitOptionsPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            splitOptionsPage.HeaderTitle = StringTable.GetString(370);
             splitOptionsPage.Location = new Point(0, 0);
-            splitOptionsPage.Name = StringTable.BvMcIjGO8G(3676);
+            splitOptionsPage.Name = StringTable.GetString(3676);
             splitOptionsPage.PreviousPage = 0;
             splitOptionsPage.Size = new Size(910, 406);
-            splitOptionsPage.SubTitle = StringTable.BvMcIjGO8G(480);
-            splitOptionsPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            splitOptionsPage.SubTitle = StringTable.GetString(480);
+            splitOptionsPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
             splitOptionsPage.TabIndex = 1;
             splitOptionsPage.Paint += new PaintEventHandler(OnPanelPaint);
             // 
@@ -857,31 +857,31 @@ namespace PSTSplitter
             // 
             selectPanel.BackColor = Color.FromArgb(0, 192, 192);
             selectPanel.Location = new Point(25, 74);
-            selectPanel.Name = StringTable.BvMcIjGO8G(3730);
+            selectPanel.Name = StringTable.GetString(3730);
             selectPanel.Size = new Size(210, 1);
             selectPanel.TabIndex = 57;
             // 
             // licenseLabel
             // 
             licenseLabel.AutoSize = true;
-            licenseLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            licenseLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             licenseLabel.Location = new Point(18, 183);
-            licenseLabel.Name = StringTable.BvMcIjGO8G(3748);
+            licenseLabel.Name = StringTable.GetString(3748);
             licenseLabel.Size = new Size(547, 15);
             licenseLabel.TabIndex = 53;
-            licenseLabel.Text = StringTable.BvMcIjGO8G(3764);
+            licenseLabel.Text = StringTable.GetString(3764);
             // 
             // backButton
             // 
             backButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             backButton.FlatStyle = FlatStyle.Flat;
-            backButton.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
-            backButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(3982));
+            backButton.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            backButton.Image = (Image)resources.GetObject(StringTable.GetString(3982));
             backButton.Location = new Point(714, 113);
-            backButton.Name = StringTable.BvMcIjGO8G(4012);
+            backButton.Name = StringTable.GetString(4012);
             backButton.Size = new Size(166, 32);
             backButton.TabIndex = 52;
-            backButton.Text = StringTable.BvMcIjGO8G(4030);
+            backButton.Text = StringTable.GetString(4030);
             backButton.TextImageRelation = TextImageRelation.ImageBeforeText;
             backButton.UseVisualStyleBackColor = true;
             backButton.Click += new EventHandler(OnBrowsePstClick);
@@ -891,19 +891,19 @@ namespace PSTSplitter
             PstPathBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             PstPathBox.Location = new Point(20, 112);
             PstPathBox.Multiline = true;
-            PstPathBox.Name = StringTable.BvMcIjGO8G(4064);
+            PstPathBox.Name = StringTable.GetString(4064);
             PstPathBox.Size = new Size(688, 33);
             PstPathBox.TabIndex = 51;
             // 
             // outputPathLabel
             // 
             outputPathLabel.AutoSize = true;
-            outputPathLabel.Font = new Font(StringTable.BvMcIjGO8G(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            outputPathLabel.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
             outputPathLabel.Location = new Point(18, 43);
-            outputPathLabel.Name = StringTable.BvMcIjGO8G(4102);
+            outputPathLabel.Name = StringTable.GetString(4102);
             outputPathLabel.Size = new Size(137, 15);
             outputPathLabel.TabIndex = 50;
-            outputPathLabel.Text = StringTable.BvMcIjGO8G(4118);
+            outputPathLabel.Text = StringTable.GetString(4118);
             // 
             // welcomePage
             // 
@@ -917,28 +917,28 @@ namespace PSTSplitter
             welcomePage.Dock = DockStyle.Fill;
             welcomePage.Header = false;
             welcomePage.HeaderBackgroundColor = Color.White;
-            welcomePage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
-            welcomePage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(4176));
+            welcomePage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            welcomePage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(4176));
             welcomePage.HeaderImageVisible = true;
-            welcomePage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            welcomePage.HeaderTitle = StringTable.GetString(370);
             welcomePage.Location = new Point(0, 0);
-            welcomePage.Name = StringTable.BvMcIjGO8G(4254);
+            welcomePage.Name = StringTable.GetString(4254);
             welcomePage.PreviousPage = 3;
             welcomePage.Size = new Size(910, 406);
-            welcomePage.SubTitle = StringTable.BvMcIjGO8G(480);
-            welcomePage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            welcomePage.SubTitle = StringTable.GetString(480);
+            welcomePage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
             welcomePage.TabIndex = 5;
             // 
             // aboutLabel
             // 
             aboutLabel.AutoSize = true;
-            aboutLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            aboutLabel.Font = new Font(StringTable.GetString(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             aboutLabel.ForeColor = Color.Black;
             aboutLabel.Location = new Point(8, 310);
-            aboutLabel.Name = StringTable.BvMcIjGO8G(4308);
+            aboutLabel.Name = StringTable.GetString(4308);
             aboutLabel.Size = new Size(131, 18);
             aboutLabel.TabIndex = 68;
-            aboutLabel.Text = StringTable.BvMcIjGO8G(4326);
+            aboutLabel.Text = StringTable.GetString(4326);
             // 
             // loadingCircle
             // 
@@ -948,7 +948,7 @@ namespace PSTSplitter
             loadingCircle.ForeColor = SystemColors.Desktop;
             loadingCircle.InnerCircleRadius = 5;
             loadingCircle.Location = new Point(709, 348);
-            loadingCircle.Name = StringTable.BvMcIjGO8G(4368);
+            loadingCircle.Name = StringTable.GetString(4368);
             loadingCircle.NumberSpoke = 12;
             loadingCircle.OuterCircleRadius = 11;
             loadingCircle.RotationSpeed = 80;
@@ -956,28 +956,28 @@ namespace PSTSplitter
             loadingCircle.SpokeThickness = 2;
             loadingCircle.StylePreset = LoadingCircle.StylePresets.MacOSX;
             loadingCircle.TabIndex = 47;
-            loadingCircle.Text = StringTable.BvMcIjGO8G(4368);
+            loadingCircle.Text = StringTable.GetString(4368);
             // 
             // registerLabel
             // 
             registerLabel.AutoSize = true;
-            registerLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            registerLabel.Font = new Font(StringTable.GetString(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             registerLabel.ForeColor = Color.Black;
             registerLabel.Location = new Point(8, 25);
-            registerLabel.Name = StringTable.BvMcIjGO8G(4398);
+            registerLabel.Name = StringTable.GetString(4398);
             registerLabel.Size = new Size(151, 18);
             registerLabel.TabIndex = 66;
-            registerLabel.Text = StringTable.BvMcIjGO8G(4416);
+            registerLabel.Text = StringTable.GetString(4416);
             // 
             // nextButton
             // 
             nextButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             nextButton.FlatStyle = FlatStyle.Flat;
             nextButton.Location = new Point(751, 348);
-            nextButton.Name = StringTable.BvMcIjGO8G(4464);
+            nextButton.Name = StringTable.GetString(4464);
             nextButton.Size = new Size(143, 34);
             nextButton.TabIndex = 65;
-            nextButton.Text = StringTable.BvMcIjGO8G(4482);
+            nextButton.Text = StringTable.GetString(4482);
             nextButton.UseVisualStyleBackColor = true;
             nextButton.Click += new EventHandler(OnCancelClick);
             // 
@@ -985,7 +985,7 @@ namespace PSTSplitter
             // 
             trialPanel.BackColor = Color.FromArgb(0, 192, 192);
             trialPanel.Location = new Point(10, 51);
-            trialPanel.Name = StringTable.BvMcIjGO8G(4512);
+            trialPanel.Name = StringTable.GetString(4512);
             trialPanel.Size = new Size(218, 1);
             trialPanel.TabIndex = 67;
             // 
@@ -1001,83 +1001,83 @@ namespace PSTSplitter
             outputGroup.Controls.Add(OutputLabel);
             outputGroup.FlatStyle = FlatStyle.Flat;
             outputGroup.Location = new Point(8, 72);
-            outputGroup.Name = StringTable.BvMcIjGO8G(4530);
+            outputGroup.Name = StringTable.GetString(4530);
             outputGroup.Size = new Size(892, 235);
             outputGroup.TabIndex = 64;
             outputGroup.TabStop = false;
-            outputGroup.Text = StringTable.BvMcIjGO8G(4552);
+            outputGroup.Text = StringTable.GetString(4552);
             // 
             // elapsedLabel
             // 
             elapsedLabel.AutoSize = true;
-            elapsedLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
+            elapsedLabel.Font = new Font(StringTable.GetString(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
             elapsedLabel.Location = new Point(14, 28);
-            elapsedLabel.Name = StringTable.BvMcIjGO8G(4592);
+            elapsedLabel.Name = StringTable.GetString(4592);
             elapsedLabel.Size = new Size(113, 13);
             elapsedLabel.TabIndex = 55;
-            elapsedLabel.Text = StringTable.BvMcIjGO8G(4610);
+            elapsedLabel.Text = StringTable.GetString(4610);
             // 
             // percentLabel
             // 
             percentLabel.AutoSize = true;
-            percentLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
+            percentLabel.Font = new Font(StringTable.GetString(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
             percentLabel.Location = new Point(11, 157);
-            percentLabel.Name = StringTable.BvMcIjGO8G(4652);
+            percentLabel.Name = StringTable.GetString(4652);
             percentLabel.Size = new Size(91, 13);
             percentLabel.TabIndex = 56;
-            percentLabel.Text = StringTable.BvMcIjGO8G(4670);
+            percentLabel.Text = StringTable.GetString(4670);
             // 
             // progressLabel
             // 
             progressLabel.AutoSize = true;
-            progressLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
+            progressLabel.Font = new Font(StringTable.GetString(2978), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(254)));
             progressLabel.Location = new Point(14, 85);
-            progressLabel.Name = StringTable.BvMcIjGO8G(4702);
+            progressLabel.Name = StringTable.GetString(4702);
             progressLabel.Size = new Size(99, 13);
             progressLabel.TabIndex = 57;
-            progressLabel.Text = StringTable.BvMcIjGO8G(4720);
+            progressLabel.Text = StringTable.GetString(4720);
             // 
             // StatusLabel
             // 
             StatusLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             StatusLabel.Location = new Point(6, 193);
-            StatusLabel.Name = StringTable.BvMcIjGO8G(4758);
+            StatusLabel.Name = StringTable.GetString(4758);
             StatusLabel.Size = new Size(874, 30);
             StatusLabel.TabIndex = 59;
-            StatusLabel.Text = StringTable.BvMcIjGO8G(4772);
+            StatusLabel.Text = StringTable.GetString(4772);
             // 
             // CurrentFolderLabel
             // 
             CurrentFolderLabel.AutoSize = true;
             CurrentFolderLabel.Location = new Point(14, 114);
-            CurrentFolderLabel.Name = StringTable.BvMcIjGO8G(4820);
+            CurrentFolderLabel.Name = StringTable.GetString(4820);
             CurrentFolderLabel.Size = new Size(22, 13);
             CurrentFolderLabel.TabIndex = 60;
-            CurrentFolderLabel.Text = StringTable.BvMcIjGO8G(4858);
+            CurrentFolderLabel.Text = StringTable.GetString(4858);
             // 
             // SplitModeLabel
             // 
             SplitModeLabel.AutoSize = true;
             SplitModeLabel.Location = new Point(120, 157);
-            SplitModeLabel.Name = StringTable.BvMcIjGO8G(4872);
+            SplitModeLabel.Name = StringTable.GetString(4872);
             SplitModeLabel.Size = new Size(22, 13);
             SplitModeLabel.TabIndex = 61;
-            SplitModeLabel.Text = StringTable.BvMcIjGO8G(4858);
+            SplitModeLabel.Text = StringTable.GetString(4858);
             // 
             // OutputLabel
             // 
             OutputLabel.AutoSize = true;
             OutputLabel.Location = new Point(19, 52);
-            OutputLabel.Name = StringTable.BvMcIjGO8G(4900);
+            OutputLabel.Name = StringTable.GetString(4900);
             OutputLabel.Size = new Size(22, 13);
             OutputLabel.TabIndex = 62;
-            OutputLabel.Text = StringTable.BvMcIjGO8G(4858);
+            OutputLabel.Text = StringTable.GetString(4858);
             // 
             // ExportProgress
             // 
             ExportProgress.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             ExportProgress.Location = new Point(8, 331);
-            ExportProgress.Name = StringTable.BvMcIjGO8G(4932);
+            ExportProgress.Name = StringTable.GetString(4932);
             ExportProgress.Size = new Size(892, 11);
             ExportProgress.TabIndex = 53;
             // 
@@ -1091,42 +1091,42 @@ namespace PSTSplitter
             summaryPage.ForeColor = Color.White;
             summaryPage.Header = false;
             summaryPage.HeaderBackgroundColor = Color.White;
-            summaryPage.HeaderFont = new Font(StringTable.BvMcIjGO8G(276), 10F, FontStyle.Bold);
-            summaryPage.HeaderImage = (Image)resources.GetObject(StringTable.BvMcIjGO8G(4960));
+            summaryPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            summaryPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(4960));
             summaryPage.HeaderImageVisible = true;
-            summaryPage.HeaderTitle = StringTable.BvMcIjGO8G(370);
+            summaryPage.HeaderTitle = StringTable.GetString(370);
             summaryPage.Location = new Point(0, 0);
-            summaryPage.Name = StringTable.BvMcIjGO8G(5026);
+            summaryPage.Name = StringTable.GetString(5026);
             summaryPage.PreviousPage = 4;
             summaryPage.Size = new Size(910, 406);
-            summaryPage.SubTitle = StringTable.BvMcIjGO8G(480);
-            summaryPage.SubTitleFont = new Font(StringTable.BvMcIjGO8G(276), 8F);
+            summaryPage.SubTitle = StringTable.GetString(480);
+            summaryPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
             summaryPage.TabIndex = 6;
             // 
             // trialNoticeLabel
             // 
             trialNoticeLabel.AutoSize = true;
-            trialNoticeLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            trialNoticeLabel.Font = new Font(StringTable.GetString(2978), 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             trialNoticeLabel.ForeColor = Color.Black;
             trialNoticeLabel.Location = new Point(68, 67);
-            trialNoticeLabel.Name = StringTable.BvMcIjGO8G(5068);
+            trialNoticeLabel.Name = StringTable.GetString(5068);
             trialNoticeLabel.Size = new Size(47, 18);
             trialNoticeLabel.TabIndex = 68;
-            trialNoticeLabel.Text = StringTable.BvMcIjGO8G(5086);
+            trialNoticeLabel.Text = StringTable.GetString(5086);
             // 
             // aboutPanel
             // 
             aboutPanel.BackColor = Color.FromArgb(0, 192, 192);
             aboutPanel.Location = new Point(31, 93);
-            aboutPanel.Name = StringTable.BvMcIjGO8G(5102);
+            aboutPanel.Name = StringTable.GetString(5102);
             aboutPanel.Size = new Size(218, 1);
             aboutPanel.TabIndex = 69;
             // 
             // resultPictureBox
             // 
-            resultPictureBox.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5118));
+            resultPictureBox.Image = (Image)resources.GetObject(StringTable.GetString(5118));
             resultPictureBox.Location = new Point(38, 64);
-            resultPictureBox.Name = StringTable.BvMcIjGO8G(5158);
+            resultPictureBox.Name = StringTable.GetString(5158);
             resultPictureBox.Size = new Size(24, 24);
             resultPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
             resultPictureBox.TabIndex = 46;
@@ -1135,23 +1135,23 @@ namespace PSTSplitter
             // ResultLabel
             // 
             ResultLabel.AutoSize = true;
-            ResultLabel.Font = new Font(StringTable.BvMcIjGO8G(2978), 12.25F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(254)));
+            ResultLabel.Font = new Font(StringTable.GetString(2978), 12.25F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(254)));
             ResultLabel.ForeColor = Color.FromArgb(0, 192, 0);
             ResultLabel.Location = new Point(55, 136);
-            ResultLabel.Name = StringTable.BvMcIjGO8G(5186);
+            ResultLabel.Name = StringTable.GetString(5186);
             ResultLabel.Size = new Size(298, 16);
             ResultLabel.TabIndex = 1;
-            ResultLabel.Text = StringTable.BvMcIjGO8G(5212);
+            ResultLabel.Text = StringTable.GetString(5212);
             // 
             // LoadingLabel
             // 
             LoadingLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             LoadingLabel.ForeColor = Color.White;
             LoadingLabel.Location = new Point(221, 16);
-            LoadingLabel.Name = StringTable.BvMcIjGO8G(5306);
+            LoadingLabel.Name = StringTable.GetString(5306);
             LoadingLabel.Size = new Size(366, 45);
             LoadingLabel.TabIndex = 48;
-            LoadingLabel.Text = StringTable.BvMcIjGO8G(5326);
+            LoadingLabel.Text = StringTable.GetString(5326);
             LoadingLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // LoadButton
@@ -1159,14 +1159,14 @@ namespace PSTSplitter
             LoadButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             LoadButton.BackColor = Color.White;
             LoadButton.FlatStyle = FlatStyle.Flat;
-            LoadButton.Font = new Font(StringTable.BvMcIjGO8G(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
+            LoadButton.Font = new Font(StringTable.GetString(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
             LoadButton.ForeColor = Color.Black;
-            LoadButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5392));
+            LoadButton.Image = (Image)resources.GetObject(StringTable.GetString(5392));
             LoadButton.Location = new Point(762, 16);
-            LoadButton.Name = StringTable.BvMcIjGO8G(5428);
+            LoadButton.Name = StringTable.GetString(5428);
             LoadButton.Size = new Size(163, 45);
             LoadButton.TabIndex = 14;
-            LoadButton.Text = StringTable.BvMcIjGO8G(5452);
+            LoadButton.Text = StringTable.GetString(5452);
             LoadButton.TextAlign = ContentAlignment.MiddleRight;
             LoadButton.TextImageRelation = TextImageRelation.TextBeforeImage;
             LoadButton.UseVisualStyleBackColor = false;
@@ -1180,7 +1180,7 @@ namespace PSTSplitter
             footerPanel.Controls.Add(LoadingLabel);
             footerPanel.Dock = DockStyle.Bottom;
             footerPanel.Location = new Point(0, 566);
-            footerPanel.Name = StringTable.BvMcIjGO8G(5470);
+            footerPanel.Name = StringTable.GetString(5470);
             footerPanel.Size = new Size(931, 81);
             footerPanel.TabIndex = 16;
             // 
@@ -1190,14 +1190,14 @@ namespace PSTSplitter
             BrowseOutputButton.BackColor = Color.White;
             BrowseOutputButton.Enabled = false;
             BrowseOutputButton.FlatStyle = FlatStyle.Flat;
-            BrowseOutputButton.Font = new Font(StringTable.BvMcIjGO8G(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
+            BrowseOutputButton.Font = new Font(StringTable.GetString(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
             BrowseOutputButton.ForeColor = Color.Black;
-            BrowseOutputButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5486));
+            BrowseOutputButton.Image = (Image)resources.GetObject(StringTable.GetString(5486));
             BrowseOutputButton.Location = new Point(593, 16);
-            BrowseOutputButton.Name = StringTable.BvMcIjGO8G(5522);
+            BrowseOutputButton.Name = StringTable.GetString(5522);
             BrowseOutputButton.Size = new Size(163, 45);
             BrowseOutputButton.TabIndex = 49;
-            BrowseOutputButton.Text = StringTable.BvMcIjGO8G(5546);
+            BrowseOutputButton.Text = StringTable.GetString(5546);
             BrowseOutputButton.TextAlign = ContentAlignment.MiddleRight;
             BrowseOutputButton.TextImageRelation = TextImageRelation.TextBeforeImage;
             BrowseOutputButton.UseVisualStyleBackColor = false;
@@ -1207,20 +1207,20 @@ namespace PSTSplitter
             // 
             fileMenuItem.BackColor = Color.Transparent;
             fileMenuItem.ForeColor = Color.White;
-            fileMenuItem.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5564));
-            fileMenuItem.Name = StringTable.BvMcIjGO8G(5622);
+            fileMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5564));
+            fileMenuItem.Name = StringTable.GetString(5622);
             fileMenuItem.Size = new Size(102, 28);
-            fileMenuItem.Text = StringTable.BvMcIjGO8G(5668);
+            fileMenuItem.Text = StringTable.GetString(5668);
             fileMenuItem.Click += new EventHandler(OnHelpLinkClick);
             // 
             // helpMenuItem
             // 
             helpMenuItem.BackColor = Color.Transparent;
             helpMenuItem.ForeColor = Color.White;
-            helpMenuItem.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5708));
-            helpMenuItem.Name = StringTable.BvMcIjGO8G(5790);
+            helpMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5708));
+            helpMenuItem.Name = StringTable.GetString(5790);
             helpMenuItem.Size = new Size(119, 28);
-            helpMenuItem.Text = StringTable.BvMcIjGO8G(5860);
+            helpMenuItem.Text = StringTable.GetString(5860);
             helpMenuItem.Click += new EventHandler(OnSupportClick);
             // 
             // mainMenu
@@ -1232,11 +1232,11 @@ namespace PSTSplitter
                 fileMenuItem,
                 helpMenuItem});
             mainMenu.Location = new Point(0, 0);
-            mainMenu.Name = StringTable.BvMcIjGO8G(5906);
+            mainMenu.Name = StringTable.GetString(5906);
             mainMenu.Padding = new Padding(6, 0, 0, 0);
             mainMenu.Size = new Size(931, 28);
             mainMenu.TabIndex = 2;
-            mainMenu.Text = StringTable.BvMcIjGO8G(5906);
+            mainMenu.Text = StringTable.GetString(5906);
             // 
             // toolbarPanel
             // 
@@ -1244,7 +1244,7 @@ namespace PSTSplitter
             toolbarPanel.BorderStyle = BorderStyle.FixedSingle;
             toolbarPanel.Controls.Add(toolbar);
             toolbarPanel.Location = new Point(0, 108);
-            toolbarPanel.Name = StringTable.BvMcIjGO8G(5930);
+            toolbarPanel.Name = StringTable.GetString(5930);
             toolbarPanel.Size = new Size(931, 40);
             toolbarPanel.TabIndex = 17;
             // 
@@ -1263,79 +1263,79 @@ namespace PSTSplitter
                 toolSeparator4,
                 exitToolButton});
             toolbar.Location = new Point(0, 0);
-            toolbar.Name = StringTable.BvMcIjGO8G(5948);
+            toolbar.Name = StringTable.GetString(5948);
             toolbar.Size = new Size(929, 38);
             toolbar.TabIndex = 0;
-            toolbar.Text = StringTable.BvMcIjGO8G(5948);
+            toolbar.Text = StringTable.GetString(5948);
             // 
             // openToolButton
             // 
-            openToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(5972));
+            openToolButton.Image = (Image)resources.GetObject(StringTable.GetString(5972));
             openToolButton.ImageScaling = ToolStripItemImageScaling.None;
             openToolButton.ImageTransparentColor = Color.Magenta;
-            openToolButton.Name = StringTable.BvMcIjGO8G(6020);
+            openToolButton.Name = StringTable.GetString(6020);
             openToolButton.Size = new Size(88, 35);
-            openToolButton.Text = StringTable.BvMcIjGO8G(6056);
+            openToolButton.Text = StringTable.GetString(6056);
             openToolButton.Click += new EventHandler(OnFinishRequestedClick);
             // 
             // toolSeparator1
             // 
-            toolSeparator1.Name = StringTable.BvMcIjGO8G(6078);
+            toolSeparator1.Name = StringTable.GetString(6078);
             toolSeparator1.Size = new Size(6, 38);
             // 
             // saveToolButton
             // 
-            saveToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6120));
+            saveToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6120));
             saveToolButton.ImageScaling = ToolStripItemImageScaling.None;
             saveToolButton.ImageTransparentColor = Color.Magenta;
-            saveToolButton.Name = StringTable.BvMcIjGO8G(6168);
+            saveToolButton.Name = StringTable.GetString(6168);
             saveToolButton.Size = new Size(111, 35);
-            saveToolButton.Text = StringTable.BvMcIjGO8G(6204);
+            saveToolButton.Text = StringTable.GetString(6204);
             saveToolButton.Click += new EventHandler(OnHelpClick);
             // 
             // toolSeparator2
             // 
-            toolSeparator2.Name = StringTable.BvMcIjGO8G(6230);
+            toolSeparator2.Name = StringTable.GetString(6230);
             toolSeparator2.Size = new Size(6, 38);
             // 
             // splitToolButton
             // 
-            splitToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6272));
+            splitToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6272));
             splitToolButton.ImageScaling = ToolStripItemImageScaling.None;
             splitToolButton.ImageTransparentColor = Color.Magenta;
-            splitToolButton.Name = StringTable.BvMcIjGO8G(6320);
+            splitToolButton.Name = StringTable.GetString(6320);
             splitToolButton.Size = new Size(76, 35);
-            splitToolButton.Text = StringTable.BvMcIjGO8G(6356);
+            splitToolButton.Text = StringTable.GetString(6356);
             splitToolButton.Click += new EventHandler(OnAboutClick);
             // 
             // toolSeparator3
             // 
-            toolSeparator3.Name = StringTable.BvMcIjGO8G(6370);
+            toolSeparator3.Name = StringTable.GetString(6370);
             toolSeparator3.Size = new Size(6, 38);
             // 
             // aboutToolButton
             // 
-            aboutToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6412));
+            aboutToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6412));
             aboutToolButton.ImageScaling = ToolStripItemImageScaling.None;
             aboutToolButton.ImageTransparentColor = Color.Magenta;
-            aboutToolButton.Name = StringTable.BvMcIjGO8G(6460);
+            aboutToolButton.Name = StringTable.GetString(6460);
             aboutToolButton.Size = new Size(101, 35);
-            aboutToolButton.Text = StringTable.BvMcIjGO8G(6496);
+            aboutToolButton.Text = StringTable.GetString(6496);
             aboutToolButton.Click += new EventHandler(OnBuyLinkClick);
             // 
             // toolSeparator4
             // 
-            toolSeparator4.Name = StringTable.BvMcIjGO8G(6520);
+            toolSeparator4.Name = StringTable.GetString(6520);
             toolSeparator4.Size = new Size(6, 38);
             // 
             // exitToolButton
             // 
-            exitToolButton.Image = (Image)resources.GetObject(StringTable.BvMcIjGO8G(6562));
+            exitToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6562));
             exitToolButton.ImageScaling = ToolStripItemImageScaling.None;
             exitToolButton.ImageTransparentColor = Color.Magenta;
-            exitToolButton.Name = StringTable.BvMcIjGO8G(6610);
+            exitToolButton.Name = StringTable.GetString(6610);
             exitToolButton.Size = new Size(72, 35);
-            exitToolButton.Text = StringTable.BvMcIjGO8G(6646);
+            exitToolButton.Text = StringTable.GetString(6646);
             exitToolButton.Click += new EventHandler(OnCloseClick);
             // 
             // SplitSizeBox
@@ -1343,26 +1343,26 @@ namespace PSTSplitter
             SplitSizeBox.DropDownStyle = ComboBoxStyle.DropDownList;
             SplitSizeBox.FormattingEnabled = true;
             SplitSizeBox.Items.AddRange(new object[] {
-                StringTable.BvMcIjGO8G(6660),
-                StringTable.BvMcIjGO8G(6676),
-                StringTable.BvMcIjGO8G(6692),
-                StringTable.BvMcIjGO8G(6704),
-                StringTable.BvMcIjGO8G(6716),
-                StringTable.BvMcIjGO8G(6728),
-                StringTable.BvMcIjGO8G(6740),
-                StringTable.BvMcIjGO8G(6752),
-                StringTable.BvMcIjGO8G(6764),
-                StringTable.BvMcIjGO8G(6776),
-                StringTable.BvMcIjGO8G(6788),
-                StringTable.BvMcIjGO8G(6800),
-                StringTable.BvMcIjGO8G(6814),
-                StringTable.BvMcIjGO8G(6828),
-                StringTable.BvMcIjGO8G(6842),
-                StringTable.BvMcIjGO8G(6856),
-                StringTable.BvMcIjGO8G(6870),
-                StringTable.BvMcIjGO8G(6884)});
+                StringTable.GetString(6660),
+                StringTable.GetString(6676),
+                StringTable.GetString(6692),
+                StringTable.GetString(6704),
+                StringTable.GetString(6716),
+                StringTable.GetString(6728),
+                StringTable.GetString(6740),
+                StringTable.GetString(6752),
+                StringTable.GetString(6764),
+                StringTable.GetString(6776),
+                StringTable.GetString(6788),
+                StringTable.GetString(6800),
+                StringTable.GetString(6814),
+                StringTable.GetString(6828),
+                StringTable.GetString(6842),
+                StringTable.GetString(6856),
+                StringTable.GetString(6870),
+                StringTable.GetString(6884)});
             SplitSizeBox.Location = new Point(120, 28);
-            SplitSizeBox.Name = StringTable.BvMcIjGO8G(6900);
+            SplitSizeBox.Name = StringTable.GetString(6900);
             SplitSizeBox.Size = new Size(121, 21);
             SplitSizeBox.TabIndex = 34;
             // 
@@ -1378,12 +1378,12 @@ namespace PSTSplitter
             this.Controls.Add(contentPanel);
             this.Controls.Add(buttonPanel);
             this.Controls.Add(mainMenu);
-            this.Icon = (Icon)resources.GetObject(StringTable.BvMcIjGO8G(6928));
+            this.Icon = (Icon)resources.GetObject(StringTable.GetString(6928));
             this.MainMenuStrip = mainMenu;
             this.MinimumSize = new Size(742, 665);
-            this.Name = StringTable.BvMcIjGO8G(6952);
+            this.Name = StringTable.GetString(6952);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = StringTable.BvMcIjGO8G(6966);
+            this.Text = StringTable.GetString(6966);
             this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(OpenEvaluationsClick);
             this.FormClosing += new FormClosingEventHandler(OnFormClosing);

@@ -69,7 +69,7 @@ namespace PSTSplitter
                                         {
                                             tnode = TreeNodeAll.Nodes.Add("Inbox", "Inbox", imageIndex, imageIndex);
                                             if (messageCount != 0)
-                                                tnode.Text = tnode.Text + StringResources.StringTable.BvMcIjGO8G(9838) + messageCount.ToString() + StringResources.StringTable.BvMcIjGO8G(9844);
+                                                tnode.Text = tnode.Text + StringResources.StringTable.GetString(9838) + messageCount.ToString() + StringResources.StringTable.GetString(9844);
                                         };
                                     this.FolderTree.Invoke(FilesDelegate);
                                 }
@@ -77,7 +77,7 @@ namespace PSTSplitter
                                 {
                                     tnode = TreeNodeAll.Nodes.Add("Inbox", "Inbox", imageIndex, imageIndex);
                                     if (messageCount != 0)
-                                        tnode.Text = tnode.Text + StringResources.StringTable.BvMcIjGO8G(9838) + messageCount.ToString() + StringResources.StringTable.BvMcIjGO8G(9844);
+                                        tnode.Text = tnode.Text + StringResources.StringTable.GetString(9838) + messageCount.ToString() + StringResources.StringTable.GetString(9844);
                                 }
                                 clsFolderList cfl = new clsFolderList();
                                 cfl.currentFilePath = PSTFilePath;
@@ -110,7 +110,7 @@ namespace PSTSplitter
                                                                                 objchildfolder.DisplayName, imageIndex, imageIndex);
                                             node.Expand();
                                             if (childCount != 0)
-                                                node.Text = node.Text + StringResources.StringTable.BvMcIjGO8G(9838) + childCount.ToString() + StringResources.StringTable.BvMcIjGO8G(9844);
+                                                node.Text = node.Text + StringResources.StringTable.GetString(9838) + childCount.ToString() + StringResources.StringTable.GetString(9844);
                                         };
                                     this.FolderTree.Invoke(fpatDelegate);
                                 }
@@ -121,7 +121,7 @@ namespace PSTSplitter
                                                                         objchildfolder.DisplayName, imageIndex, imageIndex);
                                     node.Expand();
                                     if (childCount != 0)
-                                        node.Text = node.Text + StringResources.StringTable.BvMcIjGO8G(9838) + childCount.ToString() + StringResources.StringTable.BvMcIjGO8G(9844);
+                                        node.Text = node.Text + StringResources.StringTable.GetString(9838) + childCount.ToString() + StringResources.StringTable.GetString(9844);
                                 }
                                 clsFolderList cfl = new clsFolderList();
                                 cfl.currentFilePath = PSTFilePath;
@@ -537,7 +537,7 @@ namespace PSTSplitter
                 }
                 else
                 {
-                    StatusLabel.Text = StringResources.StringTable.BvMcIjGO8G(16444) + MovedItemCount + " item(s) split from folder " + CachedLabel;
+                    StatusLabel.Text = StringResources.StringTable.GetString(16444) + MovedItemCount + " item(s) split from folder " + CachedLabel;
                     StatusLabel.Refresh();
                 }
                 MovedItemCount = 0;
@@ -563,7 +563,7 @@ namespace PSTSplitter
                 }
                 else
                 {
-                    StatusLabel.Text = StringResources.StringTable.BvMcIjGO8G(16444) + MovedItemCount + " item(s) split from folder " + CachedLabel;
+                    StatusLabel.Text = StringResources.StringTable.GetString(16444) + MovedItemCount + " item(s) split from folder " + CachedLabel;
                     StatusLabel.Refresh();
                 }
             }

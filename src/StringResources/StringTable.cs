@@ -306,10 +306,5 @@ namespace StringResources
         {
             return Strings[id];
         }
-
-        public static string BvMcIjGO8G(int id)
-        {
-            return GetString(id);
-        }
     }
 }
