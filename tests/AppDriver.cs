@@ -68,7 +68,7 @@ namespace PSTSplitter.Tests
         // The footer's Start button.
         public void Start()
         {
-            Get<Button>("LoadButton").PerformClick();
+            Get<Button>("StartButton").PerformClick();
             Application.DoEvents();
         }
 
@@ -77,7 +77,7 @@ namespace PSTSplitter.Tests
         {
             Form.PSTFilePath = path;
             Start();
-            PumpUntil(() => Get<Button>("BrowseOutputButton").Enabled);
+            PumpUntil(() => Get<Button>("BackButton").Enabled);
         }
 
         // Steps 2 to 6: split options as they are set, an output folder, then the split until the finished page.

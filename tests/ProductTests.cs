@@ -31,7 +31,7 @@ namespace PSTSplitter.Tests
         {
             using (AppDriver app = new AppDriver())
             {
-                string[] items = { "fileMenuItem", "helpMenuItem", "saveToolButton", "splitToolButton", "aboutToolButton" };
+                string[] items = { "helpMenuItem", "supportMenuItem", "helpToolButton", "aboutToolButton", "buyToolButton" };
                 for (int i = 0; i < items.Length; i++)
                 {
                     app.Get<ToolStripItem>(items[i]).PerformClick();
@@ -40,8 +40,8 @@ namespace PSTSplitter.Tests
                 Assert.Equal(new[] { Site + "help", Site + "support", Site + "help", Site + "about", Site + "buy" }, app.Opened);
 
                 app.Form.PSTFilePath = app.WriteStore("mail", AppDriver.Folder("Inbox"));
-                app.Get<ToolStripItem>("openToolButton").PerformClick();
-                AppDriver.PumpUntil(() => app.Get<Button>("BrowseOutputButton").Enabled);
+                app.Get<ToolStripItem>("nextToolButton").PerformClick();
+                AppDriver.PumpUntil(() => app.Get<Button>("BackButton").Enabled);
                 Assert.Equal("wpSelFolder", app.Page);
 
                 app.Get<ToolStripItem>("exitToolButton").PerformClick();

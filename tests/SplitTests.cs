@@ -67,7 +67,7 @@ namespace PSTSplitter.Tests
                 Assert.Equal("1/1", app.Get<Label>("SplitModeLabel").Text);
                 Assert.Equal("Plan", app.Get<Label>("StatusLabel").Text);
                 Assert.Equal("PST File Completed!", app.Get<Label>("ResultLabel").Text);
-                Assert.Equal("Close", app.Get<Button>("LoadButton").Text);
+                Assert.Equal("Close", app.Get<Button>("StartButton").Text);
                 Assert.Equal(new[] { output }, app.Opened);
             }
         }
@@ -83,11 +83,11 @@ namespace PSTSplitter.Tests
                     Message("In range mail", delivery: "2023-06-01T10:00:00"), Message("In range note", delivery: "2023-06-01T10:00:00"), Message("New mail", delivery: "2024-02-01T10:00:00"))));
                 string output = app.Split(a =>
                 {
-                    a.Get<CheckBox>("scheduleCheck").Checked = true;
+                    a.Get<CheckBox>("dateFilterCheck").Checked = true;
                     a.Get<DateTimePicker>("FromDatePicker").Value = new DateTime(2023, 1, 1);
                     a.Get<DateTimePicker>("ToDatePicker").Value = new DateTime(2023, 12, 31);
                     a.Get<CheckBox>("TextFilterCheck").Checked = text != null;
-                    a.Get<ComboBox>("sizeUnitCombo").SelectedItem = "Subject";
+                    a.Get<ComboBox>("filterKindCombo").SelectedItem = "Subject";
                     a.Get<TextBox>("FilterTextBox").Text = text;
                 });
                 Assert.Equal(expected, Read(Path.Combine(output, "mail-0.pst"))["Inbox"]);
@@ -113,7 +113,7 @@ namespace PSTSplitter.Tests
                 string output = app.Split(a =>
                 {
                     a.Get<CheckBox>("TextFilterCheck").Checked = true;
-                    a.Get<ComboBox>("sizeUnitCombo").SelectedItem = kind;
+                    a.Get<ComboBox>("filterKindCombo").SelectedItem = kind;
                     a.Get<TextBox>("FilterTextBox").Text = text;
                 });
                 Assert.Equal(expected, Read(Path.Combine(output, "mail-0.pst"))["Inbox"]);
@@ -202,7 +202,7 @@ namespace PSTSplitter.Tests
                 app.OpenStore(app.WriteStore("mail", Enumerable.Range(1, 20).Select(i => Folder("Folder " + i, Messages("Mail", 31))).ToArray()));
                 string output = app.Split(beforeSplit: a =>
                 {
-                    Button stop = a.Get<Button>("nextButton");
+                    Button stop = a.Get<Button>("stopButton");
                     a.Get<Label>("StatusLabel").TextChanged += (sender, e) => { if (((Label)sender).Text == "Mail 5") stop.PerformClick(); };
                 });
                 int copied = Read(Path.Combine(output, "mail-0.pst")).Values.Sum(s => s.Length);

@@ -34,7 +34,7 @@ namespace PSTSplitter.Tests
 
                 app.OpenStore(app.WriteStore("mail", AppDriver.Folder("Inbox", AppDriver.Messages("Hello", 2))));
                 Assert.Equal("wpSelFolder", app.Page);
-                app.Get<Button>("BrowseOutputButton").PerformClick();
+                app.Get<Button>("BackButton").PerformClick();
                 Assert.Equal("wpOpenPST", app.Page);
             }
         }

@@ -46,7 +46,7 @@ namespace PSTSplitter
         private void OpenEvaluationsClick(object sender, EventArgs e)
         {
             StartActivationCheck();
-            LoadButton.Enabled = true;
+            StartButton.Enabled = true;
             ApplyLicense();
 
 

@@ -18,34 +18,34 @@ namespace PSTSplitter
         private Panel buttonPanel;
         private Panel contentPanel;
         private AdvancedWizard Wizard;
-        private AdvancedWizardPage progressPage;
-        private Panel progressPanel;
+        private AdvancedWizardPage splitSizePage;
+        private Panel splitSizePanel;
         private Label trialLabel;
         private Panel registerPanel;
         private CheckBox keepFoldersCheck;
         private Label titleLabel;
         private CheckBox TextFilterCheck;
-        private GroupBox optionsGroup;
-        private Label fromLabel;
-        private GroupBox dateRangeGroup;
+        private GroupBox splitSizeGroup;
+        private Label splitSizeLabel;
+        private GroupBox textFilterGroup;
         private TextBox FilterTextBox;
-        private ComboBox sizeUnitCombo;
-        private Label sizeUnitLabel;
-        private CheckBox scheduleCheck;
-        private GroupBox sizeGroup;
+        private ComboBox filterKindCombo;
+        private Label filterKindLabel;
+        private CheckBox dateFilterCheck;
+        private GroupBox dateRangeGroup;
         private Label toLabel;
-        private Label sizeLimitLabel;
+        private Label fromDateLabel;
         private DateTimePicker ToDatePicker;
         private DateTimePicker FromDatePicker;
-        private AdvancedWizardPage finishPage;
-        private Panel treePanel;
+        private AdvancedWizardPage outputFolderPage;
+        private Panel outputFolderPanel;
         private Label logLabel;
         private Label footerLabel;
         private Panel logPanel;
-        private Button browseButton;
+        private Button browseOutputButton;
         private TextBox OutputPathBox;
         private Label pstPathLabel;
-        private AdvancedWizardPage selectFilePage;
+        private AdvancedWizardPage selectFolderPage;
         private Panel folderSelectionPanel;
         private Label copyrightLabel;
         private Label emailLabel;
@@ -63,17 +63,17 @@ namespace PSTSplitter
         private TreeView FolderTree;
         private ImageList iconList;
         private Label waitLabel;
-        private AdvancedWizardPage splitOptionsPage;
+        private AdvancedWizardPage openPstPage;
         private Panel selectPanel;
         private Label licenseLabel;
-        private Button backButton;
+        private Button browsePstButton;
         private TextBox PstPathBox;
         private Label outputPathLabel;
-        private AdvancedWizardPage welcomePage;
+        private AdvancedWizardPage progressPage;
         private Label aboutLabel;
         private LoadingCircle loadingCircle;
         private Label registerLabel;
-        private Button nextButton;
+        private Button stopButton;
         private Panel trialPanel;
         private GroupBox outputGroup;
         private Label elapsedLabel;
@@ -84,27 +84,27 @@ namespace PSTSplitter
         private Label SplitModeLabel;
         private Label OutputLabel;
         private ProgressBar ExportProgress;
-        private AdvancedWizardPage summaryPage;
+        private AdvancedWizardPage finishPage;
         private Label trialNoticeLabel;
         private Panel aboutPanel;
         private PictureBox resultPictureBox;
         private Label ResultLabel;
         private Label LoadingLabel;
-        private Button LoadButton;
+        private Button StartButton;
         private Panel footerPanel;
-        private Button BrowseOutputButton;
-        private ToolStripMenuItem fileMenuItem;
+        private Button BackButton;
         private ToolStripMenuItem helpMenuItem;
+        private ToolStripMenuItem supportMenuItem;
         private MenuStrip mainMenu;
         private Panel toolbarPanel;
         private ToolStrip toolbar;
-        private ToolStripButton openToolButton;
+        private ToolStripButton nextToolButton;
         private ToolStripSeparator toolSeparator1;
-        private ToolStripButton saveToolButton;
+        private ToolStripButton helpToolButton;
         private ToolStripSeparator toolSeparator2;
-        private ToolStripButton splitToolButton;
-        private ToolStripSeparator toolSeparator3;
         private ToolStripButton aboutToolButton;
+        private ToolStripSeparator toolSeparator3;
+        private ToolStripButton buyToolButton;
         private ToolStripSeparator toolSeparator4;
         private ToolStripButton exitToolButton;
         private ComboBox SplitSizeBox;
@@ -118,34 +118,34 @@ namespace PSTSplitter
             buttonPanel = new Panel();
             contentPanel = new Panel();
             Wizard = new AdvancedWizard();
-            progressPage = new AdvancedWizardPage();
-            progressPanel = new Panel();
+            splitSizePage = new AdvancedWizardPage();
+            splitSizePanel = new Panel();
             trialLabel = new Label();
             registerPanel = new Panel();
             keepFoldersCheck = new CheckBox();
             titleLabel = new Label();
             TextFilterCheck = new CheckBox();
-            optionsGroup = new GroupBox();
-            fromLabel = new Label();
-            dateRangeGroup = new GroupBox();
+            splitSizeGroup = new GroupBox();
+            splitSizeLabel = new Label();
+            textFilterGroup = new GroupBox();
             FilterTextBox = new TextBox();
-            sizeUnitCombo = new ComboBox();
-            sizeUnitLabel = new Label();
-            scheduleCheck = new CheckBox();
-            sizeGroup = new GroupBox();
+            filterKindCombo = new ComboBox();
+            filterKindLabel = new Label();
+            dateFilterCheck = new CheckBox();
+            dateRangeGroup = new GroupBox();
             toLabel = new Label();
-            sizeLimitLabel = new Label();
+            fromDateLabel = new Label();
             ToDatePicker = new DateTimePicker();
             FromDatePicker = new DateTimePicker();
-            finishPage = new AdvancedWizardPage();
-            treePanel = new Panel();
+            outputFolderPage = new AdvancedWizardPage();
+            outputFolderPanel = new Panel();
             logLabel = new Label();
             footerLabel = new Label();
             logPanel = new Panel();
-            browseButton = new Button();
+            browseOutputButton = new Button();
             OutputPathBox = new TextBox();
             pstPathLabel = new Label();
-            selectFilePage = new AdvancedWizardPage();
+            selectFolderPage = new AdvancedWizardPage();
             folderSelectionPanel = new Panel();
             copyrightLabel = new Label();
             emailLabel = new Label();
@@ -163,17 +163,17 @@ namespace PSTSplitter
             FolderTree = new TreeView();
             iconList = new ImageList(components);
             waitLabel = new Label();
-            splitOptionsPage = new AdvancedWizardPage();
+            openPstPage = new AdvancedWizardPage();
             selectPanel = new Panel();
             licenseLabel = new Label();
-            backButton = new Button();
+            browsePstButton = new Button();
             PstPathBox = new TextBox();
             outputPathLabel = new Label();
-            welcomePage = new AdvancedWizardPage();
+            progressPage = new AdvancedWizardPage();
             aboutLabel = new Label();
             loadingCircle = new LoadingCircle();
             registerLabel = new Label();
-            nextButton = new Button();
+            stopButton = new Button();
             trialPanel = new Panel();
             outputGroup = new GroupBox();
             elapsedLabel = new Label();
@@ -184,27 +184,27 @@ namespace PSTSplitter
             SplitModeLabel = new Label();
             OutputLabel = new Label();
             ExportProgress = new ProgressBar();
-            summaryPage = new AdvancedWizardPage();
+            finishPage = new AdvancedWizardPage();
             trialNoticeLabel = new Label();
             aboutPanel = new Panel();
             resultPictureBox = new PictureBox();
             ResultLabel = new Label();
             LoadingLabel = new Label();
-            LoadButton = new Button();
+            StartButton = new Button();
             footerPanel = new Panel();
-            BrowseOutputButton = new Button();
-            fileMenuItem = new ToolStripMenuItem();
+            BackButton = new Button();
             helpMenuItem = new ToolStripMenuItem();
+            supportMenuItem = new ToolStripMenuItem();
             mainMenu = new MenuStrip();
             toolbarPanel = new Panel();
             toolbar = new ToolStrip();
-            openToolButton = new ToolStripButton();
+            nextToolButton = new ToolStripButton();
             toolSeparator1 = new ToolStripSeparator();
-            saveToolButton = new ToolStripButton();
+            helpToolButton = new ToolStripButton();
             toolSeparator2 = new ToolStripSeparator();
-            splitToolButton = new ToolStripButton();
-            toolSeparator3 = new ToolStripSeparator();
             aboutToolButton = new ToolStripButton();
+            toolSeparator3 = new ToolStripSeparator();
+            buyToolButton = new ToolStripButton();
             toolSeparator4 = new ToolStripSeparator();
             exitToolButton = new ToolStripButton();
             SplitSizeBox = new ComboBox();
@@ -212,19 +212,19 @@ namespace PSTSplitter
             ((System.ComponentModel.ISupportInitialize)headerPictureBox).BeginInit();
             contentPanel.SuspendLayout();
             Wizard.SuspendLayout();
-            progressPage.SuspendLayout();
-            progressPanel.SuspendLayout();
-            optionsGroup.SuspendLayout();
+            splitSizePage.SuspendLayout();
+            splitSizePanel.SuspendLayout();
+            splitSizeGroup.SuspendLayout();
+            textFilterGroup.SuspendLayout();
             dateRangeGroup.SuspendLayout();
-            sizeGroup.SuspendLayout();
-            finishPage.SuspendLayout();
-            treePanel.SuspendLayout();
-            selectFilePage.SuspendLayout();
+            outputFolderPage.SuspendLayout();
+            outputFolderPanel.SuspendLayout();
+            selectFolderPage.SuspendLayout();
             folderSelectionPanel.SuspendLayout();
-            splitOptionsPage.SuspendLayout();
-            welcomePage.SuspendLayout();
+            openPstPage.SuspendLayout();
+            progressPage.SuspendLayout();
             outputGroup.SuspendLayout();
-            summaryPage.SuspendLayout();
+            finishPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)resultPictureBox).BeginInit();
             footerPanel.SuspendLayout();
             mainMenu.SuspendLayout();
@@ -284,12 +284,12 @@ namespace PSTSplitter
             Wizard.ButtonsVisible = false;
             Wizard.CancelButton = false;
             Wizard.CancelButtonText = StringTable.GetString(176);
+            Wizard.Controls.Add(splitSizePage);
+            Wizard.Controls.Add(selectFolderPage);
+            Wizard.Controls.Add(openPstPage);
+            Wizard.Controls.Add(outputFolderPage);
             Wizard.Controls.Add(progressPage);
-            Wizard.Controls.Add(selectFilePage);
-            Wizard.Controls.Add(splitOptionsPage);
             Wizard.Controls.Add(finishPage);
-            Wizard.Controls.Add(welcomePage);
-            Wizard.Controls.Add(summaryPage);
             Wizard.CurrentPageIsFinishPage = false;
             Wizard.FinishButton = true;
             Wizard.FinishButtonEnabled = true;
@@ -305,49 +305,49 @@ namespace PSTSplitter
             Wizard.Size = new Size(910, 406);
             Wizard.TabIndex = 13;
             Wizard.TouchScreen = false;
-            Wizard.WizardPages.Add(splitOptionsPage);
-            Wizard.WizardPages.Add(selectFilePage);
+            Wizard.WizardPages.Add(openPstPage);
+            Wizard.WizardPages.Add(selectFolderPage);
+            Wizard.WizardPages.Add(splitSizePage);
+            Wizard.WizardPages.Add(outputFolderPage);
             Wizard.WizardPages.Add(progressPage);
             Wizard.WizardPages.Add(finishPage);
-            Wizard.WizardPages.Add(welcomePage);
-            Wizard.WizardPages.Add(summaryPage);
             Wizard.Back += new EventHandler<WizardEventArgs>(OnPageChanged);
             Wizard.Next += new EventHandler<WizardEventArgs>(OnBeforePageChange);
             // 
-            // progressPage
+            // splitSizePage
             // 
-            progressPage.Controls.Add(progressPanel);
-            progressPage.Dock = DockStyle.Fill;
-            progressPage.Header = false;
-            progressPage.HeaderBackgroundColor = Color.White;
-            progressPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
-            progressPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(292));
-            progressPage.HeaderImageVisible = true;
-            progressPage.HeaderTitle = StringTable.GetString(370);
-            progressPage.Location = new Point(0, 0);
-            progressPage.Name = StringTable.GetString(426);
-            progressPage.PreviousPage = 1;
-            progressPage.Size = new Size(910, 406);
-            progressPage.SubTitle = StringTable.GetString(480);
-            progressPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
-            progressPage.TabIndex = 3;
+            splitSizePage.Controls.Add(splitSizePanel);
+            splitSizePage.Dock = DockStyle.Fill;
+            splitSizePage.Header = false;
+            splitSizePage.HeaderBackgroundColor = Color.White;
+            splitSizePage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            splitSizePage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(292));
+            splitSizePage.HeaderImageVisible = true;
+            splitSizePage.HeaderTitle = StringTable.GetString(370);
+            splitSizePage.Location = new Point(0, 0);
+            splitSizePage.Name = StringTable.GetString(426);
+            splitSizePage.PreviousPage = 1;
+            splitSizePage.Size = new Size(910, 406);
+            splitSizePage.SubTitle = StringTable.GetString(480);
+            splitSizePage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
+            splitSizePage.TabIndex = 3;
             // 
-            // progressPanel
+            // splitSizePanel
             // 
-            progressPanel.Controls.Add(trialLabel);
-            progressPanel.Controls.Add(registerPanel);
-            progressPanel.Controls.Add(keepFoldersCheck);
-            progressPanel.Controls.Add(titleLabel);
-            progressPanel.Controls.Add(TextFilterCheck);
-            progressPanel.Controls.Add(optionsGroup);
-            progressPanel.Controls.Add(dateRangeGroup);
-            progressPanel.Controls.Add(scheduleCheck);
-            progressPanel.Controls.Add(sizeGroup);
-            progressPanel.Dock = DockStyle.Fill;
-            progressPanel.Location = new Point(0, 0);
-            progressPanel.Name = StringTable.GetString(546);
-            progressPanel.Size = new Size(910, 406);
-            progressPanel.TabIndex = 60;
+            splitSizePanel.Controls.Add(trialLabel);
+            splitSizePanel.Controls.Add(registerPanel);
+            splitSizePanel.Controls.Add(keepFoldersCheck);
+            splitSizePanel.Controls.Add(titleLabel);
+            splitSizePanel.Controls.Add(TextFilterCheck);
+            splitSizePanel.Controls.Add(splitSizeGroup);
+            splitSizePanel.Controls.Add(textFilterGroup);
+            splitSizePanel.Controls.Add(dateFilterCheck);
+            splitSizePanel.Controls.Add(dateRangeGroup);
+            splitSizePanel.Dock = DockStyle.Fill;
+            splitSizePanel.Location = new Point(0, 0);
+            splitSizePanel.Name = StringTable.GetString(546);
+            splitSizePanel.Size = new Size(910, 406);
+            splitSizePanel.TabIndex = 60;
             // 
             // trialLabel
             // 
@@ -402,37 +402,37 @@ namespace PSTSplitter
             TextFilterCheck.Text = StringTable.GetString(908);
             TextFilterCheck.UseVisualStyleBackColor = true;
             // 
-            // optionsGroup
+            // splitSizeGroup
             // 
-            optionsGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            optionsGroup.Controls.Add(SplitSizeBox);
-            optionsGroup.Controls.Add(fromLabel);
-            optionsGroup.Location = new Point(8, 79);
-            optionsGroup.Name = StringTable.GetString(974);
-            optionsGroup.Size = new Size(899, 65);
-            optionsGroup.TabIndex = 51;
-            optionsGroup.TabStop = false;
+            splitSizeGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            splitSizeGroup.Controls.Add(SplitSizeBox);
+            splitSizeGroup.Controls.Add(splitSizeLabel);
+            splitSizeGroup.Location = new Point(8, 79);
+            splitSizeGroup.Name = StringTable.GetString(974);
+            splitSizeGroup.Size = new Size(899, 65);
+            splitSizeGroup.TabIndex = 51;
+            splitSizeGroup.TabStop = false;
             // 
-            // fromLabel
+            // splitSizeLabel
             // 
-            fromLabel.AutoSize = true;
-            fromLabel.Location = new Point(17, 31);
-            fromLabel.Name = StringTable.GetString(996);
-            fromLabel.Size = new Size(76, 13);
-            fromLabel.TabIndex = 30;
-            fromLabel.Text = StringTable.GetString(1012);
+            splitSizeLabel.AutoSize = true;
+            splitSizeLabel.Location = new Point(17, 31);
+            splitSizeLabel.Name = StringTable.GetString(996);
+            splitSizeLabel.Size = new Size(76, 13);
+            splitSizeLabel.TabIndex = 30;
+            splitSizeLabel.Text = StringTable.GetString(1012);
             // 
-            // dateRangeGroup
+            // textFilterGroup
             // 
-            dateRangeGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            dateRangeGroup.Controls.Add(FilterTextBox);
-            dateRangeGroup.Controls.Add(sizeUnitCombo);
-            dateRangeGroup.Controls.Add(sizeUnitLabel);
-            dateRangeGroup.Location = new Point(8, 255);
-            dateRangeGroup.Name = StringTable.GetString(1046);
-            dateRangeGroup.Size = new Size(861, 65);
-            dateRangeGroup.TabIndex = 55;
-            dateRangeGroup.TabStop = false;
+            textFilterGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            textFilterGroup.Controls.Add(FilterTextBox);
+            textFilterGroup.Controls.Add(filterKindCombo);
+            textFilterGroup.Controls.Add(filterKindLabel);
+            textFilterGroup.Location = new Point(8, 255);
+            textFilterGroup.Name = StringTable.GetString(1046);
+            textFilterGroup.Size = new Size(861, 65);
+            textFilterGroup.TabIndex = 55;
+            textFilterGroup.TabStop = false;
             // 
             // FilterTextBox
             // 
@@ -442,51 +442,51 @@ namespace PSTSplitter
             FilterTextBox.Size = new Size(609, 20);
             FilterTextBox.TabIndex = 2;
             // 
-            // sizeUnitCombo
+            // filterKindCombo
             // 
-            sizeUnitCombo.FormattingEnabled = true;
-            sizeUnitCombo.Items.AddRange(new object[] {
+            filterKindCombo.FormattingEnabled = true;
+            filterKindCombo.Items.AddRange(new object[] {
                 StringTable.GetString(1088),
                 StringTable.GetString(1100),
                 StringTable.GetString(1108),
                 StringTable.GetString(1116),
                 StringTable.GetString(1126)});
-            sizeUnitCombo.Location = new Point(118, 26);
-            sizeUnitCombo.Name = StringTable.GetString(1144);
-            sizeUnitCombo.Size = new Size(121, 21);
-            sizeUnitCombo.TabIndex = 1;
+            filterKindCombo.Location = new Point(118, 26);
+            filterKindCombo.Name = StringTable.GetString(1144);
+            filterKindCombo.Size = new Size(121, 21);
+            filterKindCombo.TabIndex = 1;
             // 
-            // sizeUnitLabel
+            // filterKindLabel
             // 
-            sizeUnitLabel.AutoSize = true;
-            sizeUnitLabel.Location = new Point(14, 29);
-            sizeUnitLabel.Name = StringTable.GetString(1166);
-            sizeUnitLabel.Size = new Size(98, 13);
-            sizeUnitLabel.TabIndex = 0;
-            sizeUnitLabel.Text = StringTable.GetString(1184);
+            filterKindLabel.AutoSize = true;
+            filterKindLabel.Location = new Point(14, 29);
+            filterKindLabel.Name = StringTable.GetString(1166);
+            filterKindLabel.Size = new Size(98, 13);
+            filterKindLabel.TabIndex = 0;
+            filterKindLabel.Text = StringTable.GetString(1184);
             // 
-            // scheduleCheck
+            // dateFilterCheck
             // 
-            scheduleCheck.AutoSize = true;
-            scheduleCheck.Location = new Point(8, 150);
-            scheduleCheck.Name = StringTable.GetString(1224);
-            scheduleCheck.Size = new Size(194, 17);
-            scheduleCheck.TabIndex = 58;
-            scheduleCheck.Text = StringTable.GetString(1246);
-            scheduleCheck.UseVisualStyleBackColor = true;
+            dateFilterCheck.AutoSize = true;
+            dateFilterCheck.Location = new Point(8, 150);
+            dateFilterCheck.Name = StringTable.GetString(1224);
+            dateFilterCheck.Size = new Size(194, 17);
+            dateFilterCheck.TabIndex = 58;
+            dateFilterCheck.Text = StringTable.GetString(1246);
+            dateFilterCheck.UseVisualStyleBackColor = true;
             // 
-            // sizeGroup
+            // dateRangeGroup
             // 
-            sizeGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            sizeGroup.Controls.Add(toLabel);
-            sizeGroup.Controls.Add(sizeLimitLabel);
-            sizeGroup.Controls.Add(ToDatePicker);
-            sizeGroup.Controls.Add(FromDatePicker);
-            sizeGroup.Location = new Point(8, 170);
-            sizeGroup.Name = StringTable.GetString(1314);
-            sizeGroup.Size = new Size(899, 65);
-            sizeGroup.TabIndex = 53;
-            sizeGroup.TabStop = false;
+            dateRangeGroup.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            dateRangeGroup.Controls.Add(toLabel);
+            dateRangeGroup.Controls.Add(fromDateLabel);
+            dateRangeGroup.Controls.Add(ToDatePicker);
+            dateRangeGroup.Controls.Add(FromDatePicker);
+            dateRangeGroup.Location = new Point(8, 170);
+            dateRangeGroup.Name = StringTable.GetString(1314);
+            dateRangeGroup.Size = new Size(899, 65);
+            dateRangeGroup.TabIndex = 53;
+            dateRangeGroup.TabStop = false;
             // 
             // toLabel
             // 
@@ -498,14 +498,14 @@ namespace PSTSplitter
             toLabel.TabIndex = 7;
             toLabel.Text = StringTable.GetString(1352);
             // 
-            // sizeLimitLabel
+            // fromDateLabel
             // 
-            sizeLimitLabel.AutoSize = true;
-            sizeLimitLabel.Location = new Point(8, 25);
-            sizeLimitLabel.Name = StringTable.GetString(1372);
-            sizeLimitLabel.Size = new Size(64, 13);
-            sizeLimitLabel.TabIndex = 6;
-            sizeLimitLabel.Text = StringTable.GetString(1390);
+            fromDateLabel.AutoSize = true;
+            fromDateLabel.Location = new Point(8, 25);
+            fromDateLabel.Name = StringTable.GetString(1372);
+            fromDateLabel.Size = new Size(64, 13);
+            fromDateLabel.TabIndex = 6;
+            fromDateLabel.Text = StringTable.GetString(1390);
             // 
             // ToDatePicker
             // 
@@ -522,38 +522,38 @@ namespace PSTSplitter
             FromDatePicker.Size = new Size(273, 20);
             FromDatePicker.TabIndex = 4;
             // 
-            // finishPage
+            // outputFolderPage
             // 
-            finishPage.Controls.Add(treePanel);
-            finishPage.Dock = DockStyle.Fill;
-            finishPage.Header = false;
-            finishPage.HeaderBackgroundColor = Color.White;
-            finishPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
-            finishPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(1488));
-            finishPage.HeaderImageVisible = true;
-            finishPage.HeaderTitle = StringTable.GetString(370);
-            finishPage.Location = new Point(0, 0);
-            finishPage.Name = StringTable.GetString(1566);
-            finishPage.PreviousPage = 2;
-            finishPage.Size = new Size(910, 406);
-            finishPage.SubTitle = StringTable.GetString(480);
-            finishPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
-            finishPage.TabIndex = 4;
+            outputFolderPage.Controls.Add(outputFolderPanel);
+            outputFolderPage.Dock = DockStyle.Fill;
+            outputFolderPage.Header = false;
+            outputFolderPage.HeaderBackgroundColor = Color.White;
+            outputFolderPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            outputFolderPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(1488));
+            outputFolderPage.HeaderImageVisible = true;
+            outputFolderPage.HeaderTitle = StringTable.GetString(370);
+            outputFolderPage.Location = new Point(0, 0);
+            outputFolderPage.Name = StringTable.GetString(1566);
+            outputFolderPage.PreviousPage = 2;
+            outputFolderPage.Size = new Size(910, 406);
+            outputFolderPage.SubTitle = StringTable.GetString(480);
+            outputFolderPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
+            outputFolderPage.TabIndex = 4;
             // 
-            // treePanel
+            // outputFolderPanel
             // 
-            treePanel.BackColor = Color.White;
-            treePanel.Controls.Add(logLabel);
-            treePanel.Controls.Add(footerLabel);
-            treePanel.Controls.Add(logPanel);
-            treePanel.Controls.Add(browseButton);
-            treePanel.Controls.Add(OutputPathBox);
-            treePanel.Controls.Add(pstPathLabel);
-            treePanel.Dock = DockStyle.Fill;
-            treePanel.Location = new Point(0, 0);
-            treePanel.Name = StringTable.GetString(1620);
-            treePanel.Size = new Size(910, 406);
-            treePanel.TabIndex = 51;
+            outputFolderPanel.BackColor = Color.White;
+            outputFolderPanel.Controls.Add(logLabel);
+            outputFolderPanel.Controls.Add(footerLabel);
+            outputFolderPanel.Controls.Add(logPanel);
+            outputFolderPanel.Controls.Add(browseOutputButton);
+            outputFolderPanel.Controls.Add(OutputPathBox);
+            outputFolderPanel.Controls.Add(pstPathLabel);
+            outputFolderPanel.Dock = DockStyle.Fill;
+            outputFolderPanel.Location = new Point(0, 0);
+            outputFolderPanel.Name = StringTable.GetString(1620);
+            outputFolderPanel.Size = new Size(910, 406);
+            outputFolderPanel.TabIndex = 51;
             // 
             // logLabel
             // 
@@ -583,19 +583,19 @@ namespace PSTSplitter
             logPanel.Size = new Size(210, 1);
             logPanel.TabIndex = 56;
             // 
-            // browseButton
+            // browseOutputButton
             // 
-            browseButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            browseButton.FlatStyle = FlatStyle.Flat;
-            browseButton.Image = (Image)resources.GetObject(StringTable.GetString(1852));
-            browseButton.Location = new Point(780, 144);
-            browseButton.Name = StringTable.GetString(1882);
-            browseButton.Size = new Size(109, 29);
-            browseButton.TabIndex = 55;
-            browseButton.Text = StringTable.GetString(1900);
-            browseButton.TextImageRelation = TextImageRelation.ImageBeforeText;
-            browseButton.UseVisualStyleBackColor = true;
-            browseButton.Click += new EventHandler(OnBrowseOutputClick);
+            browseOutputButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            browseOutputButton.FlatStyle = FlatStyle.Flat;
+            browseOutputButton.Image = (Image)resources.GetObject(StringTable.GetString(1852));
+            browseOutputButton.Location = new Point(780, 144);
+            browseOutputButton.Name = StringTable.GetString(1882);
+            browseOutputButton.Size = new Size(109, 29);
+            browseOutputButton.TabIndex = 55;
+            browseOutputButton.Text = StringTable.GetString(1900);
+            browseOutputButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            browseOutputButton.UseVisualStyleBackColor = true;
+            browseOutputButton.Click += new EventHandler(OnBrowseOutputClick);
             // 
             // OutputPathBox
             // 
@@ -616,24 +616,24 @@ namespace PSTSplitter
             pstPathLabel.TabIndex = 53;
             pstPathLabel.Text = StringTable.GetString(1952);
             // 
-            // selectFilePage
+            // selectFolderPage
             // 
-            selectFilePage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            selectFilePage.BackColor = Color.White;
-            selectFilePage.Controls.Add(folderSelectionPanel);
-            selectFilePage.Header = false;
-            selectFilePage.HeaderBackgroundColor = Color.White;
-            selectFilePage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
-            selectFilePage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(1992));
-            selectFilePage.HeaderImageVisible = true;
-            selectFilePage.HeaderTitle = StringTable.GetString(370);
-            selectFilePage.Location = new Point(0, 0);
-            selectFilePage.Name = StringTable.GetString(2068);
-            selectFilePage.PreviousPage = 0;
-            selectFilePage.Size = new Size(912, 368);
-            selectFilePage.SubTitle = StringTable.GetString(480);
-            selectFilePage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
-            selectFilePage.TabIndex = 2;
+            selectFolderPage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            selectFolderPage.BackColor = Color.White;
+            selectFolderPage.Controls.Add(folderSelectionPanel);
+            selectFolderPage.Header = false;
+            selectFolderPage.HeaderBackgroundColor = Color.White;
+            selectFolderPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            selectFolderPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(1992));
+            selectFolderPage.HeaderImageVisible = true;
+            selectFolderPage.HeaderTitle = StringTable.GetString(370);
+            selectFolderPage.Location = new Point(0, 0);
+            selectFolderPage.Name = StringTable.GetString(2068);
+            selectFolderPage.PreviousPage = 0;
+            selectFolderPage.Size = new Size(912, 368);
+            selectFolderPage.SubTitle = StringTable.GetString(480);
+            selectFolderPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
+            selectFolderPage.TabIndex = 2;
             // 
             // folderSelectionPanel
             // 
@@ -829,29 +829,29 @@ namespace PSTSplitter
             waitLabel.TabIndex = 52;
             waitLabel.Text = StringTable.GetString(3496);
             // 
-            // splitOptionsPage
+            // openPstPage
             // 
-            splitOptionsPage.BackColor = Color.White;
-            splitOptionsPage.Controls.Add(selectPanel);
-            splitOptionsPage.Controls.Add(licenseLabel);
-            splitOptionsPage.Controls.Add(backButton);
-            splitOptionsPage.Controls.Add(PstPathBox);
-            splitOptionsPage.Controls.Add(outputPathLabel);
-            splitOptionsPage.Dock = DockStyle.Fill;
-            splitOptionsPage.Header = false;
-            splitOptionsPage.HeaderBackgroundColor = Color.White;
-            splitOptionsPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
-            splitOptionsPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(3598));
-            splitOptionsPage.HeaderImageVisible = true;
-            splitOptionsPage.HeaderTitle = StringTable.GetString(370);
-            splitOptionsPage.Location = new Point(0, 0);
-            splitOptionsPage.Name = StringTable.GetString(3676);
-            splitOptionsPage.PreviousPage = 0;
-            splitOptionsPage.Size = new Size(910, 406);
-            splitOptionsPage.SubTitle = StringTable.GetString(480);
-            splitOptionsPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
-            splitOptionsPage.TabIndex = 1;
-            splitOptionsPage.Paint += new PaintEventHandler(OnPanelPaint);
+            openPstPage.BackColor = Color.White;
+            openPstPage.Controls.Add(selectPanel);
+            openPstPage.Controls.Add(licenseLabel);
+            openPstPage.Controls.Add(browsePstButton);
+            openPstPage.Controls.Add(PstPathBox);
+            openPstPage.Controls.Add(outputPathLabel);
+            openPstPage.Dock = DockStyle.Fill;
+            openPstPage.Header = false;
+            openPstPage.HeaderBackgroundColor = Color.White;
+            openPstPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            openPstPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(3598));
+            openPstPage.HeaderImageVisible = true;
+            openPstPage.HeaderTitle = StringTable.GetString(370);
+            openPstPage.Location = new Point(0, 0);
+            openPstPage.Name = StringTable.GetString(3676);
+            openPstPage.PreviousPage = 0;
+            openPstPage.Size = new Size(910, 406);
+            openPstPage.SubTitle = StringTable.GetString(480);
+            openPstPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
+            openPstPage.TabIndex = 1;
+            openPstPage.Paint += new PaintEventHandler(OnPanelPaint);
             // 
             // selectPanel
             // 
@@ -871,20 +871,20 @@ namespace PSTSplitter
             licenseLabel.TabIndex = 53;
             licenseLabel.Text = StringTable.GetString(3764);
             // 
-            // backButton
+            // browsePstButton
             // 
-            backButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            backButton.FlatStyle = FlatStyle.Flat;
-            backButton.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
-            backButton.Image = (Image)resources.GetObject(StringTable.GetString(3982));
-            backButton.Location = new Point(714, 113);
-            backButton.Name = StringTable.GetString(4012);
-            backButton.Size = new Size(166, 32);
-            backButton.TabIndex = 52;
-            backButton.Text = StringTable.GetString(4030);
-            backButton.TextImageRelation = TextImageRelation.ImageBeforeText;
-            backButton.UseVisualStyleBackColor = true;
-            backButton.Click += new EventHandler(OnBrowsePstClick);
+            browsePstButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            browsePstButton.FlatStyle = FlatStyle.Flat;
+            browsePstButton.Font = new Font(StringTable.GetString(562), 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(0)));
+            browsePstButton.Image = (Image)resources.GetObject(StringTable.GetString(3982));
+            browsePstButton.Location = new Point(714, 113);
+            browsePstButton.Name = StringTable.GetString(4012);
+            browsePstButton.Size = new Size(166, 32);
+            browsePstButton.TabIndex = 52;
+            browsePstButton.Text = StringTable.GetString(4030);
+            browsePstButton.TextImageRelation = TextImageRelation.ImageBeforeText;
+            browsePstButton.UseVisualStyleBackColor = true;
+            browsePstButton.Click += new EventHandler(OnBrowsePstClick);
             // 
             // PstPathBox
             // 
@@ -905,29 +905,29 @@ namespace PSTSplitter
             outputPathLabel.TabIndex = 50;
             outputPathLabel.Text = StringTable.GetString(4118);
             // 
-            // welcomePage
+            // progressPage
             // 
-            welcomePage.Controls.Add(aboutLabel);
-            welcomePage.Controls.Add(loadingCircle);
-            welcomePage.Controls.Add(registerLabel);
-            welcomePage.Controls.Add(nextButton);
-            welcomePage.Controls.Add(trialPanel);
-            welcomePage.Controls.Add(outputGroup);
-            welcomePage.Controls.Add(ExportProgress);
-            welcomePage.Dock = DockStyle.Fill;
-            welcomePage.Header = false;
-            welcomePage.HeaderBackgroundColor = Color.White;
-            welcomePage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
-            welcomePage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(4176));
-            welcomePage.HeaderImageVisible = true;
-            welcomePage.HeaderTitle = StringTable.GetString(370);
-            welcomePage.Location = new Point(0, 0);
-            welcomePage.Name = StringTable.GetString(4254);
-            welcomePage.PreviousPage = 3;
-            welcomePage.Size = new Size(910, 406);
-            welcomePage.SubTitle = StringTable.GetString(480);
-            welcomePage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
-            welcomePage.TabIndex = 5;
+            progressPage.Controls.Add(aboutLabel);
+            progressPage.Controls.Add(loadingCircle);
+            progressPage.Controls.Add(registerLabel);
+            progressPage.Controls.Add(stopButton);
+            progressPage.Controls.Add(trialPanel);
+            progressPage.Controls.Add(outputGroup);
+            progressPage.Controls.Add(ExportProgress);
+            progressPage.Dock = DockStyle.Fill;
+            progressPage.Header = false;
+            progressPage.HeaderBackgroundColor = Color.White;
+            progressPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            progressPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(4176));
+            progressPage.HeaderImageVisible = true;
+            progressPage.HeaderTitle = StringTable.GetString(370);
+            progressPage.Location = new Point(0, 0);
+            progressPage.Name = StringTable.GetString(4254);
+            progressPage.PreviousPage = 3;
+            progressPage.Size = new Size(910, 406);
+            progressPage.SubTitle = StringTable.GetString(480);
+            progressPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
+            progressPage.TabIndex = 5;
             // 
             // aboutLabel
             // 
@@ -969,17 +969,17 @@ namespace PSTSplitter
             registerLabel.TabIndex = 66;
             registerLabel.Text = StringTable.GetString(4416);
             // 
-            // nextButton
+            // stopButton
             // 
-            nextButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            nextButton.FlatStyle = FlatStyle.Flat;
-            nextButton.Location = new Point(751, 348);
-            nextButton.Name = StringTable.GetString(4464);
-            nextButton.Size = new Size(143, 34);
-            nextButton.TabIndex = 65;
-            nextButton.Text = StringTable.GetString(4482);
-            nextButton.UseVisualStyleBackColor = true;
-            nextButton.Click += new EventHandler(OnCancelClick);
+            stopButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            stopButton.FlatStyle = FlatStyle.Flat;
+            stopButton.Location = new Point(751, 348);
+            stopButton.Name = StringTable.GetString(4464);
+            stopButton.Size = new Size(143, 34);
+            stopButton.TabIndex = 65;
+            stopButton.Text = StringTable.GetString(4482);
+            stopButton.UseVisualStyleBackColor = true;
+            stopButton.Click += new EventHandler(OnCancelClick);
             // 
             // trialPanel
             // 
@@ -1081,27 +1081,27 @@ namespace PSTSplitter
             ExportProgress.Size = new Size(892, 11);
             ExportProgress.TabIndex = 53;
             // 
-            // summaryPage
+            // finishPage
             // 
-            summaryPage.Controls.Add(trialNoticeLabel);
-            summaryPage.Controls.Add(aboutPanel);
-            summaryPage.Controls.Add(resultPictureBox);
-            summaryPage.Controls.Add(ResultLabel);
-            summaryPage.Dock = DockStyle.Fill;
-            summaryPage.ForeColor = Color.White;
-            summaryPage.Header = false;
-            summaryPage.HeaderBackgroundColor = Color.White;
-            summaryPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
-            summaryPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(4960));
-            summaryPage.HeaderImageVisible = true;
-            summaryPage.HeaderTitle = StringTable.GetString(370);
-            summaryPage.Location = new Point(0, 0);
-            summaryPage.Name = StringTable.GetString(5026);
-            summaryPage.PreviousPage = 4;
-            summaryPage.Size = new Size(910, 406);
-            summaryPage.SubTitle = StringTable.GetString(480);
-            summaryPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
-            summaryPage.TabIndex = 6;
+            finishPage.Controls.Add(trialNoticeLabel);
+            finishPage.Controls.Add(aboutPanel);
+            finishPage.Controls.Add(resultPictureBox);
+            finishPage.Controls.Add(ResultLabel);
+            finishPage.Dock = DockStyle.Fill;
+            finishPage.ForeColor = Color.White;
+            finishPage.Header = false;
+            finishPage.HeaderBackgroundColor = Color.White;
+            finishPage.HeaderFont = new Font(StringTable.GetString(276), 10F, FontStyle.Bold);
+            finishPage.HeaderImage = (Image)resources.GetObject(StringTable.GetString(4960));
+            finishPage.HeaderImageVisible = true;
+            finishPage.HeaderTitle = StringTable.GetString(370);
+            finishPage.Location = new Point(0, 0);
+            finishPage.Name = StringTable.GetString(5026);
+            finishPage.PreviousPage = 4;
+            finishPage.Size = new Size(910, 406);
+            finishPage.SubTitle = StringTable.GetString(480);
+            finishPage.SubTitleFont = new Font(StringTable.GetString(276), 8F);
+            finishPage.TabIndex = 6;
             // 
             // trialNoticeLabel
             // 
@@ -1154,29 +1154,29 @@ namespace PSTSplitter
             LoadingLabel.Text = StringTable.GetString(5326);
             LoadingLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // LoadButton
+            // StartButton
             // 
-            LoadButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            LoadButton.BackColor = Color.White;
-            LoadButton.FlatStyle = FlatStyle.Flat;
-            LoadButton.Font = new Font(StringTable.GetString(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
-            LoadButton.ForeColor = Color.Black;
-            LoadButton.Image = (Image)resources.GetObject(StringTable.GetString(5392));
-            LoadButton.Location = new Point(762, 16);
-            LoadButton.Name = StringTable.GetString(5428);
-            LoadButton.Size = new Size(163, 45);
-            LoadButton.TabIndex = 14;
-            LoadButton.Text = StringTable.GetString(5452);
-            LoadButton.TextAlign = ContentAlignment.MiddleRight;
-            LoadButton.TextImageRelation = TextImageRelation.TextBeforeImage;
-            LoadButton.UseVisualStyleBackColor = false;
-            LoadButton.Click += new EventHandler(OnNextOrFinishClick);
+            StartButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            StartButton.BackColor = Color.White;
+            StartButton.FlatStyle = FlatStyle.Flat;
+            StartButton.Font = new Font(StringTable.GetString(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
+            StartButton.ForeColor = Color.Black;
+            StartButton.Image = (Image)resources.GetObject(StringTable.GetString(5392));
+            StartButton.Location = new Point(762, 16);
+            StartButton.Name = StringTable.GetString(5428);
+            StartButton.Size = new Size(163, 45);
+            StartButton.TabIndex = 14;
+            StartButton.Text = StringTable.GetString(5452);
+            StartButton.TextAlign = ContentAlignment.MiddleRight;
+            StartButton.TextImageRelation = TextImageRelation.TextBeforeImage;
+            StartButton.UseVisualStyleBackColor = false;
+            StartButton.Click += new EventHandler(OnNextOrFinishClick);
             // 
             // footerPanel
             // 
             footerPanel.BackColor = Color.FromArgb(73, 134, 174);
-            footerPanel.Controls.Add(BrowseOutputButton);
-            footerPanel.Controls.Add(LoadButton);
+            footerPanel.Controls.Add(BackButton);
+            footerPanel.Controls.Add(StartButton);
             footerPanel.Controls.Add(LoadingLabel);
             footerPanel.Dock = DockStyle.Bottom;
             footerPanel.Location = new Point(0, 566);
@@ -1184,44 +1184,44 @@ namespace PSTSplitter
             footerPanel.Size = new Size(931, 81);
             footerPanel.TabIndex = 16;
             // 
-            // BrowseOutputButton
+            // BackButton
             // 
-            BrowseOutputButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            BrowseOutputButton.BackColor = Color.White;
-            BrowseOutputButton.Enabled = false;
-            BrowseOutputButton.FlatStyle = FlatStyle.Flat;
-            BrowseOutputButton.Font = new Font(StringTable.GetString(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
-            BrowseOutputButton.ForeColor = Color.Black;
-            BrowseOutputButton.Image = (Image)resources.GetObject(StringTable.GetString(5486));
-            BrowseOutputButton.Location = new Point(593, 16);
-            BrowseOutputButton.Name = StringTable.GetString(5522);
-            BrowseOutputButton.Size = new Size(163, 45);
-            BrowseOutputButton.TabIndex = 49;
-            BrowseOutputButton.Text = StringTable.GetString(5546);
-            BrowseOutputButton.TextAlign = ContentAlignment.MiddleRight;
-            BrowseOutputButton.TextImageRelation = TextImageRelation.TextBeforeImage;
-            BrowseOutputButton.UseVisualStyleBackColor = false;
-            BrowseOutputButton.Click += new EventHandler(OnPreviousPageClick);
-            // 
-            // fileMenuItem
-            // 
-            fileMenuItem.BackColor = Color.Transparent;
-            fileMenuItem.ForeColor = Color.White;
-            fileMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5564));
-            fileMenuItem.Name = StringTable.GetString(5622);
-            fileMenuItem.Size = new Size(102, 28);
-            fileMenuItem.Text = StringTable.GetString(5668);
-            fileMenuItem.Click += new EventHandler(OnHelpLinkClick);
+            BackButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            BackButton.BackColor = Color.White;
+            BackButton.Enabled = false;
+            BackButton.FlatStyle = FlatStyle.Flat;
+            BackButton.Font = new Font(StringTable.GetString(5360), 11.25F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(254)));
+            BackButton.ForeColor = Color.Black;
+            BackButton.Image = (Image)resources.GetObject(StringTable.GetString(5486));
+            BackButton.Location = new Point(593, 16);
+            BackButton.Name = StringTable.GetString(5522);
+            BackButton.Size = new Size(163, 45);
+            BackButton.TabIndex = 49;
+            BackButton.Text = StringTable.GetString(5546);
+            BackButton.TextAlign = ContentAlignment.MiddleRight;
+            BackButton.TextImageRelation = TextImageRelation.TextBeforeImage;
+            BackButton.UseVisualStyleBackColor = false;
+            BackButton.Click += new EventHandler(OnPreviousPageClick);
             // 
             // helpMenuItem
             // 
             helpMenuItem.BackColor = Color.Transparent;
             helpMenuItem.ForeColor = Color.White;
-            helpMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5708));
-            helpMenuItem.Name = StringTable.GetString(5790);
-            helpMenuItem.Size = new Size(119, 28);
-            helpMenuItem.Text = StringTable.GetString(5860);
-            helpMenuItem.Click += new EventHandler(OnSupportClick);
+            helpMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5564));
+            helpMenuItem.Name = StringTable.GetString(5622);
+            helpMenuItem.Size = new Size(102, 28);
+            helpMenuItem.Text = StringTable.GetString(5668);
+            helpMenuItem.Click += new EventHandler(OnHelpLinkClick);
+            // 
+            // supportMenuItem
+            // 
+            supportMenuItem.BackColor = Color.Transparent;
+            supportMenuItem.ForeColor = Color.White;
+            supportMenuItem.Image = (Image)resources.GetObject(StringTable.GetString(5708));
+            supportMenuItem.Name = StringTable.GetString(5790);
+            supportMenuItem.Size = new Size(119, 28);
+            supportMenuItem.Text = StringTable.GetString(5860);
+            supportMenuItem.Click += new EventHandler(OnSupportClick);
             // 
             // mainMenu
             // 
@@ -1229,8 +1229,8 @@ namespace PSTSplitter
             mainMenu.BackColor = Color.FromArgb(73, 134, 174);
             mainMenu.GripStyle = ToolStripGripStyle.Visible;
             mainMenu.Items.AddRange(new ToolStripItem[] {
-                fileMenuItem,
-                helpMenuItem});
+                helpMenuItem,
+                supportMenuItem});
             mainMenu.Location = new Point(0, 0);
             mainMenu.Name = StringTable.GetString(5906);
             mainMenu.Padding = new Padding(6, 0, 0, 0);
@@ -1253,13 +1253,13 @@ namespace PSTSplitter
             toolbar.AutoSize = false;
             toolbar.Dock = DockStyle.Fill;
             toolbar.Items.AddRange(new ToolStripItem[] {
-                openToolButton,
+                nextToolButton,
                 toolSeparator1,
-                saveToolButton,
+                helpToolButton,
                 toolSeparator2,
-                splitToolButton,
-                toolSeparator3,
                 aboutToolButton,
+                toolSeparator3,
+                buyToolButton,
                 toolSeparator4,
                 exitToolButton});
             toolbar.Location = new Point(0, 0);
@@ -1268,60 +1268,60 @@ namespace PSTSplitter
             toolbar.TabIndex = 0;
             toolbar.Text = StringTable.GetString(5948);
             // 
-            // openToolButton
+            // nextToolButton
             // 
-            openToolButton.Image = (Image)resources.GetObject(StringTable.GetString(5972));
-            openToolButton.ImageScaling = ToolStripItemImageScaling.None;
-            openToolButton.ImageTransparentColor = Color.Magenta;
-            openToolButton.Name = StringTable.GetString(6020);
-            openToolButton.Size = new Size(88, 35);
-            openToolButton.Text = StringTable.GetString(6056);
-            openToolButton.Click += new EventHandler(OnFinishRequestedClick);
+            nextToolButton.Image = (Image)resources.GetObject(StringTable.GetString(5972));
+            nextToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            nextToolButton.ImageTransparentColor = Color.Magenta;
+            nextToolButton.Name = StringTable.GetString(6020);
+            nextToolButton.Size = new Size(88, 35);
+            nextToolButton.Text = StringTable.GetString(6056);
+            nextToolButton.Click += new EventHandler(OnFinishRequestedClick);
             // 
             // toolSeparator1
             // 
             toolSeparator1.Name = StringTable.GetString(6078);
             toolSeparator1.Size = new Size(6, 38);
             // 
-            // saveToolButton
+            // helpToolButton
             // 
-            saveToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6120));
-            saveToolButton.ImageScaling = ToolStripItemImageScaling.None;
-            saveToolButton.ImageTransparentColor = Color.Magenta;
-            saveToolButton.Name = StringTable.GetString(6168);
-            saveToolButton.Size = new Size(111, 35);
-            saveToolButton.Text = StringTable.GetString(6204);
-            saveToolButton.Click += new EventHandler(OnHelpClick);
+            helpToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6120));
+            helpToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            helpToolButton.ImageTransparentColor = Color.Magenta;
+            helpToolButton.Name = StringTable.GetString(6168);
+            helpToolButton.Size = new Size(111, 35);
+            helpToolButton.Text = StringTable.GetString(6204);
+            helpToolButton.Click += new EventHandler(OnHelpClick);
             // 
             // toolSeparator2
             // 
             toolSeparator2.Name = StringTable.GetString(6230);
             toolSeparator2.Size = new Size(6, 38);
             // 
-            // splitToolButton
+            // aboutToolButton
             // 
-            splitToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6272));
-            splitToolButton.ImageScaling = ToolStripItemImageScaling.None;
-            splitToolButton.ImageTransparentColor = Color.Magenta;
-            splitToolButton.Name = StringTable.GetString(6320);
-            splitToolButton.Size = new Size(76, 35);
-            splitToolButton.Text = StringTable.GetString(6356);
-            splitToolButton.Click += new EventHandler(OnAboutClick);
+            aboutToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6272));
+            aboutToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            aboutToolButton.ImageTransparentColor = Color.Magenta;
+            aboutToolButton.Name = StringTable.GetString(6320);
+            aboutToolButton.Size = new Size(76, 35);
+            aboutToolButton.Text = StringTable.GetString(6356);
+            aboutToolButton.Click += new EventHandler(OnAboutClick);
             // 
             // toolSeparator3
             // 
             toolSeparator3.Name = StringTable.GetString(6370);
             toolSeparator3.Size = new Size(6, 38);
             // 
-            // aboutToolButton
+            // buyToolButton
             // 
-            aboutToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6412));
-            aboutToolButton.ImageScaling = ToolStripItemImageScaling.None;
-            aboutToolButton.ImageTransparentColor = Color.Magenta;
-            aboutToolButton.Name = StringTable.GetString(6460);
-            aboutToolButton.Size = new Size(101, 35);
-            aboutToolButton.Text = StringTable.GetString(6496);
-            aboutToolButton.Click += new EventHandler(OnBuyLinkClick);
+            buyToolButton.Image = (Image)resources.GetObject(StringTable.GetString(6412));
+            buyToolButton.ImageScaling = ToolStripItemImageScaling.None;
+            buyToolButton.ImageTransparentColor = Color.Magenta;
+            buyToolButton.Name = StringTable.GetString(6460);
+            buyToolButton.Size = new Size(101, 35);
+            buyToolButton.Text = StringTable.GetString(6496);
+            buyToolButton.Click += new EventHandler(OnBuyLinkClick);
             // 
             // toolSeparator4
             // 
@@ -1392,29 +1392,29 @@ namespace PSTSplitter
             contentPanel.ResumeLayout(false);
             contentPanel.PerformLayout();
             Wizard.ResumeLayout(false);
-            progressPage.ResumeLayout(false);
-            progressPanel.ResumeLayout(false);
-            progressPanel.PerformLayout();
-            optionsGroup.ResumeLayout(false);
-            optionsGroup.PerformLayout();
+            splitSizePage.ResumeLayout(false);
+            splitSizePanel.ResumeLayout(false);
+            splitSizePanel.PerformLayout();
+            splitSizeGroup.ResumeLayout(false);
+            splitSizeGroup.PerformLayout();
+            textFilterGroup.ResumeLayout(false);
+            textFilterGroup.PerformLayout();
             dateRangeGroup.ResumeLayout(false);
             dateRangeGroup.PerformLayout();
-            sizeGroup.ResumeLayout(false);
-            sizeGroup.PerformLayout();
-            finishPage.ResumeLayout(false);
-            treePanel.ResumeLayout(false);
-            treePanel.PerformLayout();
-            selectFilePage.ResumeLayout(false);
+            outputFolderPage.ResumeLayout(false);
+            outputFolderPanel.ResumeLayout(false);
+            outputFolderPanel.PerformLayout();
+            selectFolderPage.ResumeLayout(false);
             folderSelectionPanel.ResumeLayout(false);
             folderSelectionPanel.PerformLayout();
-            splitOptionsPage.ResumeLayout(false);
-            splitOptionsPage.PerformLayout();
-            welcomePage.ResumeLayout(false);
-            welcomePage.PerformLayout();
+            openPstPage.ResumeLayout(false);
+            openPstPage.PerformLayout();
+            progressPage.ResumeLayout(false);
+            progressPage.PerformLayout();
             outputGroup.ResumeLayout(false);
             outputGroup.PerformLayout();
-            summaryPage.ResumeLayout(false);
-            summaryPage.PerformLayout();
+            finishPage.ResumeLayout(false);
+            finishPage.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)resultPictureBox).EndInit();
             footerPanel.ResumeLayout(false);
             mainMenu.ResumeLayout(false);

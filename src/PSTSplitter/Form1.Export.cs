@@ -15,7 +15,7 @@ namespace PSTSplitter
 	{
 		static Form1()
 		{
-			PdName = minFile.mgs;
+			PdName = ProductDefaults.Title;
 		}
 
 		private void ExportPstFiles(object sender, DoWorkEventArgs e)
@@ -24,8 +24,8 @@ namespace PSTSplitter
 			if (this.StatusLabel.InvokeRequired) {
 				this.StatusLabel.Invoke((System.Windows.Forms.MethodInvoker)(() =>
 				{
-					this.LoadButton.Enabled = false;
-					this.BrowseOutputButton.Enabled = false;
+					this.StartButton.Enabled = false;
+					this.BackButton.Enabled = false;
 					this.OutputLabel.Text = this.OutputPath;
 					this.SplitModeLabel.Text = this.SplitMode.ToUpper().ToString();
 					if (!String.IsNullOrEmpty(this.SplitSizeBox.Text))
@@ -36,8 +36,8 @@ namespace PSTSplitter
 			}
 			else
 			{
-				LoadButton.Enabled = false;
-				BrowseOutputButton.Enabled = false;
+				StartButton.Enabled = false;
+				BackButton.Enabled = false;
 				this.OutputLabel.Text = this.OutputPath;
 				this.SplitModeLabel.Text = this.SplitMode.ToUpper().ToString();
 				if (!String.IsNullOrEmpty(this.SplitSizeBox.Text)) {
@@ -188,7 +188,7 @@ namespace PSTSplitter
 											subjectMessage = m.Subject;
 										}
 										bool matchedFlag = true;
-										if (this.scheduleCheck.Checked == true)
+										if (this.dateFilterCheck.Checked == true)
 										{
 											DateTime x = m.DeliveryTime;
 											if (IsInRange(x, this.FromDatePicker.Value, this.ToDatePicker.Value) == true) {
@@ -199,7 +199,7 @@ namespace PSTSplitter
 										}
 
 										if (this.TextFilterCheck.Checked == true && matchedFlag == true){
-											string keywordTmp = this.sizeUnitCombo.Text;
+											string keywordTmp = this.filterKindCombo.Text;
 											if (!String.IsNullOrEmpty(keywordTmp)) {
 												if (keywordTmp == "Sender's Email") {
 													try {
@@ -351,9 +351,9 @@ namespace PSTSplitter
 			DesktopShell.Open(this.OutputPath);
 
 			this.Wizard.ClickNext();
-			this.LoadButton.Text = "Close";
+			this.StartButton.Text = "Close";
 			this.ResultLabel.Text = this.SplitError == null ? "PST File Completed!" : "PST File Completed with errors: " + this.SplitError;
-			this.LoadButton.Enabled = true;
+			this.StartButton.Enabled = true;
 
 		}
 
@@ -409,7 +409,7 @@ namespace PSTSplitter
 
 		private void OnNextOrFinishClick(Object sender, EventArgs e)
 		{
-			if (this.LoadButton.Text == "Start")
+			if (this.StartButton.Text == "Start")
 			{
 				this.Wizard.ClickNext();
 			}
@@ -614,8 +614,8 @@ namespace PSTSplitter
 
 		void ShowIdleState()
 		{
-			LoadButton.Enabled = true;
-			BrowseOutputButton.Enabled = true;
+			StartButton.Enabled = true;
+			BackButton.Enabled = true;
 			LoadingLabel.Visible = false;
 		}
 
@@ -636,9 +636,9 @@ namespace PSTSplitter
 			DesktopShell.Open(this.OutputPath);
 
 			this.Wizard.ClickNext();
-			this.LoadButton.Text = "Close";
+			this.StartButton.Text = "Close";
 			this.ResultLabel.Text = this.SplitError == null ? "PST File Completed!" : "PST File Completed with errors: " + this.SplitError;
-			this.LoadButton.Enabled = true;
+			this.StartButton.Enabled = true;
 
 		}
 

@@ -36,7 +36,7 @@ namespace PSTSplitter
                         PSTNodeDelegate = delegate
                         {
                             FolderTree.Nodes.Clear();
-                            LoadButton.Enabled = false;
+                            StartButton.Enabled = false;
                             TreeNodeAll = FolderTree.Nodes.Add(PSTFilePath);
                         };
                     this.FolderTree.Invoke(PSTNodeDelegate);
@@ -44,7 +44,7 @@ namespace PSTSplitter
                 else
                 {
                     FolderTree.Nodes.Clear();
-                    LoadButton.Enabled = false;
+                    StartButton.Enabled = false;
                     TreeNodeAll = FolderTree.Nodes.Add(PSTFilePath);
                 }
 
@@ -170,8 +170,8 @@ namespace PSTSplitter
             }
             else
             {
-                LoadButton.Enabled = true;
-                BrowseOutputButton.Enabled = true;
+                StartButton.Enabled = true;
+                BackButton.Enabled = true;
                 LoadingLabel.Visible = false;
             }
         }
@@ -182,8 +182,8 @@ namespace PSTSplitter
             switch (cname)
             {
                 case "wpSelFolder":
-                    LoadButton.Enabled = true;
-                    BrowseOutputButton.Enabled = false;
+                    StartButton.Enabled = true;
+                    BackButton.Enabled = false;
                     break;
             }
         }

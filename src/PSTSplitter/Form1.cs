@@ -10,7 +10,6 @@ namespace PSTSplitter
     public partial class Form1 : Form
     {
         private AdvancedWizardControl.WizardPages.AdvancedWizardPage introPage;
-        private CheckBox dateFilterCheck;
         private Panel headerPanel;
         private Label productLabel;
         private string userName;

@@ -19,9 +19,9 @@ namespace PSTSplitter
     {
     }
 
-    internal static class minFile
+    internal static class ProductDefaults
     {
-        public static readonly string mgs = StringResources.StringTable.GetString(6966);
+        public static readonly string Title = StringResources.StringTable.GetString(6966);
     }
 
     public delegate void ProgressDelegate(string subject, string status, int messageCount);

@@ -13,7 +13,7 @@ namespace PSTSplitter
             Label nameLabel = new Label();
             nameLabel.Dock = DockStyle.Fill;
             nameLabel.Font = new Font(Font.FontFamily, 18F, FontStyle.Bold);
-            nameLabel.Text = minFile.mgs;
+            nameLabel.Text = ProductDefaults.Title;
             nameLabel.TextAlign = ContentAlignment.MiddleCenter;
             statusLabel = new Label();
             statusLabel.Dock = DockStyle.Bottom;
@@ -27,7 +27,7 @@ namespace PSTSplitter
             ControlBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = minFile.mgs;
+            Text = ProductDefaults.Title;
         }
 
         public void SetStatusInfo(string NewStatusInfo)
