@@ -43,7 +43,7 @@ namespace PSTSplitter
             System.Threading.Thread.Sleep(100);
             Splasher.Close();
         }
-        private void OpenEvaluationsClick(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             StartActivationCheck();
             StartButton.Enabled = true;

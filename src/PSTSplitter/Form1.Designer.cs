@@ -1385,7 +1385,7 @@ namespace PSTSplitter
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = StringTable.GetString(6966);
             this.WindowState = FormWindowState.Maximized;
-            this.Load += new EventHandler(OpenEvaluationsClick);
+            this.Load += new EventHandler(OnFormLoad);
             this.FormClosing += new FormClosingEventHandler(OnFormClosing);
             ((System.ComponentModel.ISupportInitialize)logoPictureBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)headerPictureBox).EndInit();

@@ -20,17 +20,17 @@ namespace PSTSplitter
 
 		private void ExportPstFiles(object sender, DoWorkEventArgs e)
 		{
-			string fileSplitname = "";
+			string splitSizeText = "";
 			if (this.StatusLabel.InvokeRequired) {
 				this.StatusLabel.Invoke((System.Windows.Forms.MethodInvoker)(() =>
 				{
 					this.StartButton.Enabled = false;
 					this.BackButton.Enabled = false;
 					this.OutputLabel.Text = this.OutputPath;
-					this.SplitModeLabel.Text = this.SplitMode.ToUpper().ToString();
+					this.SplitModeLabel.Text = this.SplitMode.ToUpper();
 					if (!String.IsNullOrEmpty(this.SplitSizeBox.Text))
 					{
-						fileSplitname = this.SplitSizeBox.Text;
+						splitSizeText = this.SplitSizeBox.Text;
 					}
 				}));
 			}
@@ -39,9 +39,9 @@ namespace PSTSplitter
 				StartButton.Enabled = false;
 				BackButton.Enabled = false;
 				this.OutputLabel.Text = this.OutputPath;
-				this.SplitModeLabel.Text = this.SplitMode.ToUpper().ToString();
+				this.SplitModeLabel.Text = this.SplitMode.ToUpper();
 				if (!String.IsNullOrEmpty(this.SplitSizeBox.Text)) {
-					fileSplitname = this.SplitSizeBox.Text;
+					splitSizeText = this.SplitSizeBox.Text;
 				}
 			}
 
@@ -49,87 +49,87 @@ namespace PSTSplitter
 			this.SplitError = null;
 
 			long boxSize = 209715200;
-			if (fileSplitname == "200 MB")
+			if (splitSizeText == "200 MB")
 			{
 				boxSize = 209715200;
 			}
-			else if (fileSplitname == "500 MB")
+			else if (splitSizeText == "500 MB")
 			{
 				boxSize = 524288000;
 			}
-			else if (fileSplitname == "1 GB")
+			else if (splitSizeText == "1 GB")
 			{
 				boxSize = 1073741824;
 			}
-			else if (fileSplitname == "2 GB")
+			else if (splitSizeText == "2 GB")
 			{
 				boxSize = 2147483648;
 			}
-			else if (fileSplitname == "3 GB")
+			else if (splitSizeText == "3 GB")
 			{
 				boxSize = 3221225472;
 			}
-			else if (fileSplitname == "4 GB")
+			else if (splitSizeText == "4 GB")
 			{
 				boxSize = 4294967296;
 			}
-			else if (fileSplitname == "5 GB")
+			else if (splitSizeText == "5 GB")
 			{
 				boxSize = 5368709120;
 			}
-			else if (fileSplitname == "6 GB")
+			else if (splitSizeText == "6 GB")
 			{
 				boxSize = 6442450944;
 			}
-			else if (fileSplitname == "7 GB")
+			else if (splitSizeText == "7 GB")
 			{
 				boxSize = 7516192768;
 			}
-			else if (fileSplitname == "8 GB")
+			else if (splitSizeText == "8 GB")
 			{
 				boxSize = 8589934592;
 			}
-			else if (fileSplitname == "9 GB")
+			else if (splitSizeText == "9 GB")
 			{
 				boxSize = 9663676416;
 			}
-			else if (fileSplitname == "10 GB")
+			else if (splitSizeText == "10 GB")
 			{
 				boxSize = 10737418240;
 			}
-			else if (fileSplitname == "15 GB")
+			else if (splitSizeText == "15 GB")
 			{
 				boxSize = 16106127360;
 			}
-			else if (fileSplitname == "25 GB")
+			else if (splitSizeText == "25 GB")
 			{
 				boxSize = 26843545600;
 			}
-			else if (fileSplitname == "40 GB")
+			else if (splitSizeText == "40 GB")
 			{
 				boxSize = 42949672960;
 			}
-			else if (fileSplitname == "50 GB")
+			else if (splitSizeText == "50 GB")
 			{
 				boxSize = 53687091200;
 			}
-			else if (fileSplitname == "75 GB")
+			else if (splitSizeText == "75 GB")
 			{
 				boxSize = 80530636800;
 			}
-			else if (fileSplitname == "100 GB")
+			else if (splitSizeText == "100 GB")
 			{
 				boxSize = 107374182400;
 			}
-			string destinationPSTFileName2 = Path.GetFileName(PSTFilePath);
-			destinationPSTFileName2 = destinationPSTFileName2.Replace(Path.GetExtension(PSTFilePath), "");
+			string destinationPSTFileName = Path.GetFileName(PSTFilePath);
+			destinationPSTFileName = destinationPSTFileName.Replace(Path.GetExtension(PSTFilePath), "");
 
 			int currentFileCount = 0;// used as suffix on output file
 			long currentFileSize = 0;
-			PersonalStorage outpst = PersonalStorage.FromFile(PSTFilePath);
+			PersonalStorage sourcePst = PersonalStorage.FromFile(PSTFilePath);
 			try
 			{
-				this.CreatePST(this.OutputPath, destinationPSTFileName2, currentFileCount);
+				this.CreatePST(this.OutputPath, destinationPSTFileName, currentFileCount);
 				foreach (clsFolderList l in this.FolderList)
 				{
 					if (this.isStopRunning)
@@ -144,35 +144,35 @@ namespace PSTSplitter
 					{
 						MovedItemCount = 0;
 
-						FolderInfo inputFolder2 = outpst.GetFolderById(l.folderInfo.EntryId);
+						FolderInfo inputFolder = sourcePst.GetFolderById(l.folderInfo.EntryId);
 
-						string remoteFolderPath = inputFolder2.RetrieveFullPath();
-						string containerClass = inputFolder2.ContainerClass;
+						string remoteFolderPath = inputFolder.RetrieveFullPath();
+						string containerClass = inputFolder.ContainerClass;
 						// add destination folder if it didn't yet exist
 						FolderInfo targetFolder = AddFolder(remoteFolderPath, containerClass);
 
-						int totalLogCount5 = 0;
+						int totalCount = 0;
 						if (this.FolderTree.InvokeRequired)
 						{
 							this.FolderTree.Invoke((System.Windows.Forms.MethodInvoker)(() =>
 							{
 								this.CurrentFolderLabel.Text = remoteFolderPath;
-								totalLogCount5 = inputFolder2.ContentCount;
-								this.ExportProgress.Maximum = totalLogCount5 + 1;
+								totalCount = inputFolder.ContentCount;
+								this.ExportProgress.Maximum = totalCount + 1;
 							}));
 						}
 						else
 						{
 							this.CurrentFolderLabel.Text = remoteFolderPath;
-							totalLogCount5 = inputFolder2.ContentCount;
-							this.ExportProgress.Maximum = totalLogCount5 + 1;
+							totalCount = inputFolder.ContentCount;
+							this.ExportProgress.Maximum = totalCount + 1;
 						}
 						
 						if (targetFolder != null)
 						{
 							try
 							{
-								IEnumerable<MapiMessage> messages = inputFolder2.EnumerateMapiMessages();
+								IEnumerable<MapiMessage> messages = inputFolder.EnumerateMapiMessages();
 								foreach (MapiMessage m in messages)
 								{
 									if (isStopRunning == true || ActivationStatus == "false" && MovedItemCount > 30)
@@ -199,9 +199,9 @@ namespace PSTSplitter
 										}
 
 										if (this.TextFilterCheck.Checked == true && matchedFlag == true){
-											string keywordTmp = this.filterKindCombo.Text;
-											if (!String.IsNullOrEmpty(keywordTmp)) {
-												if (keywordTmp == "Sender's Email") {
+											string filterKind = this.filterKindCombo.Text;
+											if (!String.IsNullOrEmpty(filterKind)) {
+												if (filterKind == "Sender's Email") {
 													try {
 														string search_keyword = this.FilterTextBox.Text.ToLower();
 														if ((m.SenderName ?? "").ToLower().Contains(search_keyword) || (m.SenderEmailAddress ?? "").ToLower().Contains(search_keyword)) {
@@ -213,7 +213,7 @@ namespace PSTSplitter
 
 													}
 												}
-												if (keywordTmp == "Receiver's Email") {
+												if (filterKind == "Receiver's Email") {
 													try {
 														string search_keyword = this.FilterTextBox.Text.ToLower();
 														string recipient_name = "";
@@ -231,7 +231,7 @@ namespace PSTSplitter
 
 													}
 												}
-												if (keywordTmp == "CC's Email") {
+												if (filterKind == "CC's Email") {
 													try {
 														string search_keyword = this.FilterTextBox.Text.ToLower();
 														string recipient_name = "";
@@ -249,7 +249,7 @@ namespace PSTSplitter
 
 													}
 												}
-												if (keywordTmp == "BCC's Email") {
+												if (filterKind == "BCC's Email") {
 													try {
 														string search_keyword = this.FilterTextBox.Text.ToLower();
 														string recipient_name = "";
@@ -267,7 +267,7 @@ namespace PSTSplitter
 
 													}
 												}
-												if (keywordTmp == "Subject")
+												if (filterKind == "Subject")
 												{
 													try
 													{
@@ -295,9 +295,9 @@ namespace PSTSplitter
 										}
 
 										if (matchedFlag == true) {
-											if (((MapiPropertyContainer)m).Properties[MapiPropertyTag.PR_MESSAGE_SIZE] != null)
+											if (m.Properties[MapiPropertyTag.PR_MESSAGE_SIZE] != null)
 											{
-												messageSize = (long)((MapiPropertyContainer)m).Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetLong();
+												messageSize = m.Properties[MapiPropertyTag.PR_MESSAGE_SIZE].GetLong();
 												currentFileSize += messageSize;
 											}
 											targetFolder.AddMessage(m);
@@ -307,12 +307,12 @@ namespace PSTSplitter
 										{
 											currentFileCount++;
 											ReleaseStore();
-											CreatePST(this.OutputPath, destinationPSTFileName2, currentFileCount);
+											CreatePST(this.OutputPath, destinationPSTFileName, currentFileCount);
 											targetFolder = AddFolder(remoteFolderPath, l.folderInfo.ContainerClass);
 											currentFileSize = 0;
 										}
 										MovedItemCount++;
-										string processstr = MovedItemCount.ToString() + "/" + totalLogCount5.ToString();
+										string processstr = MovedItemCount.ToString() + "/" + totalCount.ToString();
 										this.Invoke(ProgressCallback, new object[] { subjectMessage, processstr, MovedItemCount });
 									}
 									catch (Exception ex)
@@ -336,9 +336,9 @@ namespace PSTSplitter
 			}
 			finally
 			{
-				if (outpst != null)
+				if (sourcePst != null)
 				{
-					((IDisposable)outpst).Dispose();
+					sourcePst.Dispose();
 				}
 			}
 

@@ -178,7 +178,7 @@ namespace PSTSplitter
 
         private void OnPageChanged(object sender, WizardEventArgs e)
         {
-            string cname = ((Control)Wizard.WizardPages[e.CurrentPageIndex]).Name;
+            string cname = Wizard.WizardPages[e.CurrentPageIndex].Name;
             switch (cname)
             {
                 case "wpSelFolder":
@@ -190,14 +190,14 @@ namespace PSTSplitter
 
         private void OnBeforePageChange(object sender, WizardEventArgs e)
         {
-            string cname = ((Control)Wizard.WizardPages[e.CurrentPageIndex]).Name;
+            string cname = Wizard.WizardPages[e.CurrentPageIndex].Name;
 
             switch (cname)
             {
                 case "wpOpenPST":
                     if (!string.IsNullOrEmpty(PSTFilePath))
                     {
-                        System.ComponentModel.BackgroundWorker worker = new BackgroundWorker();
+                        BackgroundWorker worker = new BackgroundWorker();
                         worker.DoWork += new DoWorkEventHandler(LoadFolderTree);
                         worker.RunWorkerAsync();
                         e.AllowPageChange = true;
@@ -248,12 +248,12 @@ namespace PSTSplitter
         
         #endregion
 
-        public void UpdateProgressMeter(string subject, string status, int messageCount1)
+        public void UpdateProgressMeter(string subject, string status, int messageCount)
         {
             try
             {
                 SplitModeLabel.Text = status;
-                ExportProgress.Value = messageCount1;
+                ExportProgress.Value = messageCount;
                 StatusLabel.Text = subject;
                 StatusLabel.Refresh();
             }
@@ -408,15 +408,7 @@ namespace PSTSplitter
         //Create and open the target PST file
         public void CreatePST(string Path, string PSTStoreName, int index)
         {
-            string strstore = Path + System.IO.Path.DirectorySeparatorChar + PSTStoreName + ".pst";
-            string dt1;
-            DateTime currentdate = System.DateTime.Now;
-            dt1 = currentdate.ToString();
-            dt1 = dt1.Replace(":", "");
-            dt1 = dt1.Replace("\\", "");
-            dt1 = dt1.Replace("AM", "");
-            dt1 = dt1.Replace("PM", "");
-            strstore = Path + System.IO.Path.DirectorySeparatorChar + PSTStoreName + "-" + index + ".pst";
+            string strstore = Path + System.IO.Path.DirectorySeparatorChar + PSTStoreName + "-" + index + ".pst";
             if (!File.Exists(strstore))
             {
                 TargetStore = PersonalStorage.Create(strstore, FileFormatVersion.Unicode);
@@ -459,20 +451,20 @@ namespace PSTSplitter
         //get folder from folders list for syncing
         public bool GetNodeFromPath(TreeNode node, string path)
         {
-            bool tBol = false;
+            bool isChecked = false;
             try
             {
                 foreach (TreeNode tNode in node.Nodes)
                 {
                     if (tNode.FullPath == path)
                     {
-                        tBol = tNode.Checked;
+                        isChecked = tNode.Checked;
                         break;
                     }
                     if (tNode.Nodes.Count > 0)
                     {
-                        tBol = GetNodeFromPath(tNode, path);
-                        if (tBol)
+                        isChecked = GetNodeFromPath(tNode, path);
+                        if (isChecked)
                             break;
                     }
                 }
@@ -481,7 +473,7 @@ namespace PSTSplitter
             {
 
             }
-            return tBol;
+            return isChecked;
         }
 
         /// <summary>
@@ -522,7 +514,7 @@ namespace PSTSplitter
         void OnItemMoved(object sender, ItemMovedEventArgs e)
         {
             string s;
-            MethodInvoker gaurddelegate = null;
+            MethodInvoker statusDelegate = null;
             if (CachedLabel == null)
                 CachedLabel = e.DestinationFolder.RetrieveFullPath();
             s = e.DestinationFolder.RetrieveFullPath();
@@ -530,9 +522,9 @@ namespace PSTSplitter
             {
                 if (this.InvokeRequired)
                 {
-                    if (gaurddelegate == null)
-                        gaurddelegate = new MethodInvoker(UpdateStatusLabel);
-                    this.Invoke(gaurddelegate);
+                    if (statusDelegate == null)
+                        statusDelegate = new MethodInvoker(UpdateStatusLabel);
+                    this.Invoke(statusDelegate);
 
                 }
                 else
@@ -550,15 +542,15 @@ namespace PSTSplitter
         //This event is triggered whenever a target PST file has been processed
         void OnStorageProcessed(object sender, StorageProcessedEventArgs e)
         {
-            MethodInvoker gaurddelegate = null; MethodInvoker gdelegate = null;
+            MethodInvoker statusDelegate = null; MethodInvoker processedDelegate = null;
 
             if (CachedLabel != null)
             {
                 if (this.InvokeRequired)
                 {
-                    if (gaurddelegate == null)
-                        gaurddelegate = new MethodInvoker(RefreshStatusLabel);
-                    this.Invoke(gaurddelegate);
+                    if (statusDelegate == null)
+                        statusDelegate = new MethodInvoker(RefreshStatusLabel);
+                    this.Invoke(statusDelegate);
 
                 }
                 else
@@ -572,13 +564,13 @@ namespace PSTSplitter
 
             if (this.InvokeRequired)
             {
-                if (gdelegate == null)
-                    gdelegate = delegate
+                if (processedDelegate == null)
+                    processedDelegate = delegate
                     {
                         StatusLabel.Text = "Processed " + e.FileName;
                         StatusLabel.Refresh();
                     };
-                this.Invoke(gdelegate);
+                this.Invoke(processedDelegate);
 
             }
             else
