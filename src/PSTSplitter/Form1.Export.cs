@@ -348,13 +348,7 @@ namespace PSTSplitter
 				return;
 			}
 
-			DesktopShell.Open(this.OutputPath);
-
-			this.Wizard.ClickNext();
-			this.StartButton.Text = "Close";
-			this.ResultLabel.Text = this.SplitError == null ? "PST File Completed!" : "PST File Completed with errors: " + this.SplitError;
-			this.StartButton.Enabled = true;
-
+			OpenOutputAndFinish();
 		}
 
 		bool IsValidEmail(string strIn)

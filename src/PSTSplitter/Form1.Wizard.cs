@@ -345,58 +345,51 @@ namespace PSTSplitter
                 {
                     if (TargetStore != null)
                     {
-                        try
+                        IEnumerable<FolderInfo> subFolders = folder.EnumerateFolders();
+                        bool booInStore = false;
+                        foreach (FolderInfo thisfolder in subFolders)
                         {
-                            IEnumerable<FolderInfo> subFolders = folder.EnumerateFolders();
-                            bool booInStore = false;
-                            foreach (FolderInfo thisfolder in subFolders)
+                            if (thisfolder.DisplayName == subFolder)
                             {
-                                if (thisfolder.DisplayName == subFolder)
-                                {
-                                    booInStore = true;
-                                    folder = thisfolder;
-                                }
-                            }
-                            if (!booInStore)
-                            {
-                                if (typeByName)
-                                {
-                                    if (subFolder == "Inbox")
-                                    {
-                                        FolderType = "IPF.Note";
-                                    }
-                                    else if (subFolder == "Outbox")
-                                    {
-                                        FolderType = "IPF.Note";
-                                    }
-                                    else if (subFolder == "Sent Items")
-                                    {
-                                        FolderType = "IPF.Note";
-                                    }
-                                    else if (subFolder == "Journal")
-                                    {
-                                        FolderType = "IPF.Journal";
-                                    }
-                                    else if (subFolder == "IPF.Activity")
-                                    {
-                                        FolderType = "IPF.Journal";
-                                    }
-                                    else if (subFolder == "junk")
-                                    {
-                                        FolderType = "IPF.Note";
-                                    }
-                                    else
-                                    {
-                                        FolderType = "IPF.Note";
-                                    }
-
-                                }
-                                folder = folder.AddSubFolder(subFolder, FolderType);
+                                booInStore = true;
+                                folder = thisfolder;
                             }
                         }
-                        catch
+                        if (!booInStore)
                         {
-                            throw;
+                            if (typeByName)
+                            {
+                                if (subFolder == "Inbox")
+                                {
+                                    FolderType = "IPF.Note";
+                                }
+                                else if (subFolder == "Outbox")
+                                {
+                                    FolderType = "IPF.Note";
+                                }
+                                else if (subFolder == "Sent Items")
+                                {
+                                    FolderType = "IPF.Note";
+                                }
+                                else if (subFolder == "Journal")
+                                {
+                                    FolderType = "IPF.Journal";
+                                }
+                                else if (subFolder == "IPF.Activity")
+                                {
+                                    FolderType = "IPF.Journal";
+                                }
+                                else if (subFolder == "junk")
+                                {
+                                    FolderType = "IPF.Note";
+                                }
+                                else
+                                {
+                                    FolderType = "IPF.Note";
+                                }
+
+                            }
+                            folder = folder.AddSubFolder(subFolder, FolderType);
                         }
                     }
                 }
